@@ -6,8 +6,6 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Security;
 
-using Spectrum;
-
 namespace Dynamic_Range_Compressor
 {
 	public partial class MainForm : System.Windows.Forms.Form
@@ -37,7 +35,7 @@ namespace Dynamic_Range_Compressor
 				if ( filterWidth > maxWidth )	filterWidth = maxWidth;
 				// This is the wanted outermost weight q[w]. It is capped at 1/(1+2w), the weight
 				// of a flat filter.
-				float newFilterHeight = ( axisY - e.Y ) / stepY / 5;
+				float newFilterHeight = (float)( axisY - e.Y ) / stepY / 5;
 				float minHeight = 1 / ( 1f + 2 * filterWidth );
 
 				        if ( newFilterHeight < 0 )			newFilterHeight = 0;

@@ -695,5 +695,65 @@ namespace Dynamic_Range_Compressor {
 			e.Graphics.DrawString(amplifLimit.Setting.ToString("0"), font, Brushes.Red, 1, y2, format);
 			font.Dispose();
 		}
+
+		private void amplifPropPanel_Paint(object sender, PaintEventArgs e) {
+			if (phaseProgress < Phase.ROUND)
+				return;
+
+			// x1 and x2 of amplifPanel_Paint, moved into this panel, with the limit's row under
+			// the factor's so that the two can stand at the same x.
+			int offset = amplifPanel.Left - amplifPropPanel.Left;
+			int x1 = (int)(compressionFactor.Proportion * amplifPanel.Width * 10) + offset;
+			int x2 = (int)(amplifLimit.Proportion * amplifPanel.Width * 10) + offset;
+			Font font = new Font("Microsoft Sans Serif", 8.25f);
+			StringFormat format = new StringFormat();
+			format.Alignment = StringAlignment.Center;
+			e.Graphics.DrawString(compressionFactor.Proportion.ToString("0.0%"), font, Brushes.Blue, x1, 1, format);
+			e.Graphics.DrawString(amplifLimit.Proportion.ToString("0.0%"), font, Brushes.Red, x2, 1 + font.Height, format);
+			font.Dispose();
+		}
+
+		/// <summary>
+		/// The side scales share amplifPanel's top and height, so the mouse height gives the value
+		/// by the inverse of y1 and y2 in amplifPanel_Paint.
+		/// </summary>
+		private void amplifFactorPanel_MouseMove(object sender, MouseEventArgs e) {
+			if (!AmplifScaleDragged(sender, e))
+				return;
+			compressionFactor.Setting = Math.Max(0f, Math.Min(1f, 1 - (float)e.Y / amplifPanel.Height));
+			AmplificationChange(null, null);
+		}
+
+		private void amplifLimitPanel_MouseMove(object sender, MouseEventArgs e) {
+			if (!AmplifScaleDragged(sender, e))
+				return;
+			amplifLimit.Setting = Math.Max(0f, Math.Min(maxMaxAmplif, 100 * (1 - (float)e.Y / amplifPanel.Height)));
+			MaxAmplifChanged();
+		}
+
+		private bool AmplifScaleDragged(object sender, MouseEventArgs e) {
+			if (e.Button != MouseButtons.Left || ignoreMouse)
+				return false;
+
+			if (Cursor == Cursors.Help) {
+				amplifPanel_MouseDown(sender, e);
+				return false;
+			}
+			return PrepareForAmplifPhase();
+		}
+
+		private void amplifPanel_MouseDown(object sender, MouseEventArgs e) {
+			if (e.Button != MouseButtons.Left || ignoreMouse)
+				return;
+
+			if (Cursor == Cursors.Help) {
+				AmplificationBox_HelpRequested(sender, null);
+				ignoreMouse = true;
+			}
+		}
+
+		private void AmplificationBox_Enter(object sender, EventArgs e) {
+			AmplificationBox.Invalidate(true);
+		}
 	}
 }

@@ -14,16 +14,48 @@ namespace Dynamic_Range_Compressor
 		public float[] q = new float[maxWidth + 1];
 		public float filterMin = 5f;
 		public float filterMax = 10f;
+		public const int maxWidth = 4;																// widest filter: taps either side of the middle
+		public int filterWidth;
+		private float filterHeight;																	// outermost weight as a share of the middle one
+
+		// file
+		public uint SampleRate;
+		public uint NumSamples;																		// stereo sample frames
+		public uint dataSubchunkPosition;															// where the samples start
+		private BinaryReader binReader;
+
+		// windows
+		public Window[] windows;
+		public uint WindowCount;
+		public uint WindowDuration;																	// msec
+		public uint lastWindowDuration;																// msec
+		public uint SamplesPerWindow;
+		public int bytesPerWindow;
+		private int fadeInEnd;																		// last window of the lead-in
+		private int fadeOutStart;																	// first window of the lead-out
+		private int maxTransientDuration;															// windows
+		private int[] sortedAmplits;																// between the fades, quietest first
+		public float[] amplitDist;																	// see RoundingBtn_Click
+		private int durationNoFades;																// seconds
+		public CompressionFactor compressionFactor;
+		public AmplifLimit amplifLimit;
 
 		// phases
 		public PhaseStats[] phaseStats = new PhaseStats[10];										// statistics of each phase, including first and last
+		private Phase phaseProgress;																// last phase done
 
 		// panels
-		private int maxMaxAmplif = 100;																// maxima for user-adjustable sliders
+		public int maxMaxAmplif = 100;																// maxima for user-adjustable sliders
 		private int fadeInPanelTime = 2;															// points spacing on time axis (seconds)
 		private int fadeOutPanelTime = 20;															// points spacing on time axis (seconds)
 		private int fadeInPanelAmplit = 100;														// proportion of max height
 		private int fadeOutPanelAmplit = 100;														// proportion of max height
+		private int textHeight;																		// of the display's font
+		private int fadePanelAxisX, fadePanelAxisY;
+		private int roundingPanelAxisX, roundingPanelAxisY;
+		private int filterStrengthAxisX, filterStrengthAxisY;
+		private int axisX, axisY, stepX, stepY;														// weight graph
+		private bool ignoreMouse;																	// until the button is released
 
 		/// <summary>
 		/// Percent of full scale. amplitLimMax becomes the target level in AmplifyBtn_Click.
@@ -71,22 +103,22 @@ namespace Dynamic_Range_Compressor
 				                              = limitGrid.ColumnHeadersDefaultCellStyle.Font = rampGrid.ColumnHeadersDefaultCellStyle.Font
 				                              = filterGrid.ColumnHeadersDefaultCellStyle.Font
 		                                      = dataFont;
-			dataFont.Dispose();
 
-			// insert rows
+			// insert rows (fadeGrid, PhraseGrid and roundGrid have two columns, and Mono adds no cell for
+			// a third value: it throws)
 			string[] values = { "Amplitude", "", "" };
 			SegmentGrid.Rows.Add(values);
-			fadeGrid.Rows.Add(values);
-			PhraseGrid.Rows.Add(values);
-			roundGrid.Rows.Add(values);
+			fadeGrid.Rows.Add(values[0], values[1]);
+			PhraseGrid.Rows.Add(values[0], values[1]);
+			roundGrid.Rows.Add(values[0], values[1]);
 			AmplifyGrid.Rows.Add(values);
 			limitGrid.Rows.Add(values);
 			rampGrid.Rows.Add(values);
 			filterGrid.Rows.Add(values);
 			values[0] = "Increase";
-			fadeGrid.Rows.Add(values);
-			PhraseGrid.Rows.Add(values);
-			roundGrid.Rows.Add(values);
+			fadeGrid.Rows.Add(values[0], values[1]);
+			PhraseGrid.Rows.Add(values[0], values[1]);
+			roundGrid.Rows.Add(values[0], values[1]);
 			AmplifyGrid.Rows.Add(values);
 			limitGrid.Rows.Add(values);
 			rampGrid.Rows.Add(values);
@@ -208,10 +240,11 @@ namespace Dynamic_Range_Compressor
 					long fileDuration = (NumSamples + (SampleRate / 2)) / SampleRate;
 					FileDurationEdit.Text = string.Format("{0:G}:{1:D2}", fileDuration / 60, fileDuration % 60);
 
+					// The phase comes first, so that the window count is worked out for this file.
+					UpdatePhase(Phase.OPEN);
 					WindowDurationBar_Scroll(null, null);
 
 					durationLbl.Enabled = true;
-					UpdatePhase(Phase.OPEN);
 					OpenBtn.BackColor = Color.PaleGreen;
 					Text = "Compressor - " + Path.GetFileName(openFileDialog.FileName);
 					saveFileDialog.FileName = "";
@@ -303,7 +336,7 @@ namespace Dynamic_Range_Compressor
 			// Each NotDone clears its own grid, then the next stage's, so every later result is
 			// invalidated. phaseProgress ends at the stage before the edited one.
 			FadeBoxNotDone();
-			if (phaseProgress > Phase.SEGMENT)
+			if (phaseProgress >= Phase.SEGMENT)
 				phaseProgress = Phase.OPEN;
 			fadeInPanel.Invalidate();
 			fadeOutPanel.Invalidate();
@@ -318,7 +351,7 @@ namespace Dynamic_Range_Compressor
 			leadInDurationEdit.Text = leadOutDurationEdit.Text = "";
 			fadeBtn.BackColor = Color.LightBlue;
 			PhrasingBoxNotDone();
-			if (phaseProgress > Phase.FADE)
+			if (phaseProgress >= Phase.FADE)
 				phaseProgress = Phase.SEGMENT;
 		}
 
@@ -330,7 +363,7 @@ namespace Dynamic_Range_Compressor
 			phraseWinChangedLbl.Enabled = phraseWinChangedUnitsLbl.Enabled = false;
 			PhrasingBtn.BackColor = Color.LightBlue;
 			RoundingBoxNotDone();
-			if (phaseProgress > Phase.PHRASE)
+			if (phaseProgress >= Phase.PHRASE)
 				phaseProgress = Phase.FADE;
 		}
 
@@ -344,7 +377,7 @@ namespace Dynamic_Range_Compressor
 			sortedAmplits = null;
 			amplitDist = null;
 			AmplificationBoxNotDone();
-			if (phaseProgress > Phase.ROUND)
+			if (phaseProgress >= Phase.ROUND)
 				phaseProgress = Phase.PHRASE;
 		}
 		
@@ -361,7 +394,7 @@ namespace Dynamic_Range_Compressor
 			limitWinChangedEdit.Text = "";
 			AmplifyBtn.BackColor = Color.LightBlue;
 			RampingBoxNotDone();
-			if (phaseProgress > Phase.AMPLIFY)
+			if (phaseProgress >= Phase.AMPLIFY)
 				phaseProgress = Phase.ROUND;
 		}
 		
@@ -373,7 +406,7 @@ namespace Dynamic_Range_Compressor
 			rampWinChangedEdit.Text = "";
 			smoothBtn.BackColor = Color.LightBlue;
 			FilteringBoxNotDone();
-			if (phaseProgress > Phase.RAMP)
+			if (phaseProgress >= Phase.RAMP)
 				phaseProgress = Phase.AMPLIFY;
 		}
 

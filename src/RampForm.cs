@@ -140,8 +140,9 @@ namespace Dynamic_Range_Compressor
             Application.DoEvents();
             for (i = 0; i < this.mainForm.WindowCount - 1; i++)
             {
-                // Invariant: a window's end gain never exceeds the next window's start gain.
-                if (this.mainForm.windows[i].amplifAtEnd - this.mainForm.windows[i + 1].amplifAtStart > 0)
+                // Invariant: a window's end gain never exceeds the next window's start gain, but
+                // for float rounding, as in the rate check below.
+                if (this.mainForm.windows[i].amplifAtEnd - this.mainForm.windows[i + 1].amplifAtStart > 0.0001)
                 {
                     throw new Exception("Continuity error!");
                 }
