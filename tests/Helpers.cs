@@ -93,7 +93,24 @@ namespace Dynamic_Range_Compressor.Tests
 	/// </summary>
 	static class Its
 	{
-		const BindingFlags Members = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+		static Its()
+		{
+			// An error while the window handles a message reaches the test, not Mono's console.
+			Application.ThreadException += (sender, e) => { throw e.Exception; };
+		}
+
+		/// <summary>
+		/// The main window as Program.Main makes it, shown so that its buttons can be clicked.
+		/// </summary>
+		public static MainForm Start(params string[] args)
+		{
+			MainForm form = new MainForm(args);
+			form.Show();
+			Application.DoEvents();
+			return form;
+		}
+
+		const BindingFlags Members = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
 		public static T Get<T>(object owner, string name)
 		{
@@ -107,7 +124,7 @@ namespace Dynamic_Range_Compressor.Tests
 
 		static FieldInfo Field(object owner, string name)
 		{
-			for (Type type = owner.GetType(); ; type = type.BaseType)
+			for (Type type = owner as Type ?? owner.GetType(); ; type = type.BaseType)
 				if (type.GetField(name, Members) != null)
 					return type.GetField(name, Members);
 		}
@@ -141,6 +158,7 @@ namespace Dynamic_Range_Compressor.Tests
 			MouseButtons button = MouseButtons.Left, int delta = 0)
 		{
 			Call(Get<Control>(owner, control), "OnMouse" + what, new MouseEventArgs(button, 1, x, y, delta));
+			Application.DoEvents();
 		}
 
 		public static void Scroll(MainForm form, string bar, int value)
@@ -169,7 +187,8 @@ namespace Dynamic_Range_Compressor.Tests
 			timer.Interval = 1;
 			timer.Tick += delegate
 			{
-				Form shown = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !seen.Contains(f));
+				seen.RemoveWhere(f => !f.Visible);
+				Form shown = Windows().FirstOrDefault(f => f.Visible && !(f is MainForm) && !seen.Contains(f));
 				if (queue.Count > 0 && shown != null && queue.Peek()(shown))
 				{
 					seen.Add(shown);
@@ -186,6 +205,17 @@ namespace Dynamic_Range_Compressor.Tests
 				timer.Dispose();
 			}
 			Assert.Empty(queue);
+		}
+
+		/// <summary>
+		/// Every form that has a window. Mono lists a dialog among its open
+		/// forms only once its Shown handler has run, so its own table of windows is read.
+		/// </summary>
+		static IEnumerable<Form> Windows()
+		{
+			Type hwnd = typeof(Form).Assembly.GetType("System.Windows.Forms.Hwnd");
+			return Its.Get<System.Collections.Hashtable>(hwnd, "windows").Keys.Cast<IntPtr>()
+				.Select(Control.FromHandle).OfType<Form>();
 		}
 
 		/// <summary>
