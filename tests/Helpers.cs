@@ -89,6 +89,40 @@ namespace Dynamic_Range_Compressor.Tests
 	}
 
 	/// <summary>
+	/// A file whose 100 windows between lead-in and lead-out run from 500 to 20300 in steps of
+	/// 200, in no order, taken as they are through phrasing and rounding.
+	/// </summary>
+	static class Spread
+	{
+		public static MainForm Rounded()
+		{
+			short[] body = Enumerable.Range(0, 100).Select(k => (short)(500 + 200 * (k * 37 % 100))).ToArray();
+			short[] peaks = new short[] { 1000, 4000, 20000, 24000 }.Concat(body).Concat(new short[] { 28000, 12000, 3000, 500 }).ToArray();
+			MainForm form = Its.Start(Wav.Write("spread.wav", peaks));
+			Its.Scroll(form, "PhraseDurationBar", 0);
+			Panel graph = Its.Get<Panel>(form, "roundingPanel");
+			Its.Mouse(form, "roundingPanel", "Down", 30, graph.Height);
+			Its.Mouse(form, "roundingPanel", "Down", graph.Width - 5, graph.Height);
+			Its.Click(form, "RoundingBtn");
+			return form;
+		}
+
+		/// <summary>
+		/// The curves of amplifPanel at x.
+		/// </summary>
+		public static float Factor(MainForm form, int x)
+		{
+			float a = form.amplitDist[x], top = 28000 / 32767f, lo = form.amplitLimMin / 100, hi = form.amplitLimMax / 100;
+			return Math.Max(0, lo - a * (hi - lo) / (top - a));
+		}
+
+		public static float Limit(MainForm form, int x)
+		{
+			return form.amplitLimMin / 100 / form.amplitDist[x];
+		}
+	}
+
+	/// <summary>
 	/// Reaches the form's private members as the designer and the code name them.
 	/// </summary>
 	static class Its
