@@ -130,7 +130,7 @@ namespace Dynamic_Range_Compressor.Tests
 		static Its()
 		{
 			// An error while the window handles a message reaches the test, not Mono's console.
-			Application.ThreadException += (sender, e) => { throw e.Exception; };
+			Application.ThreadException += (sender, e) => { throw new TargetInvocationException(e.Exception); };
 		}
 
 		/// <summary>
@@ -171,7 +171,8 @@ namespace Dynamic_Range_Compressor.Tests
 			}
 			catch (TargetInvocationException e)
 			{
-				throw e.InnerException;
+				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+				throw;
 			}
 		}
 
@@ -278,7 +279,8 @@ namespace Dynamic_Range_Compressor.Tests
 				if (Its.Get<Form>(dialog, "form") != form)
 					return false;
 				Its.Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
-				Its.Get<Button>(dialog, "openSaveButton").PerformClick();
+				// clicked after this tick, so that a window it opens is answered too
+				form.BeginInvoke(new Action(Its.Get<Button>(dialog, "openSaveButton").PerformClick));
 				return true;
 			};
 		}
