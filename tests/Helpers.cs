@@ -210,7 +210,8 @@ namespace Dynamic_Range_Compressor.Tests
 
 	/// <summary>
 	/// Answers the windows that the program opens while an action runs, in order: each answer is
-	/// handed the next window shown and returns whether it has dealt with it.
+	/// handed the next window shown and returns whether it has dealt with it. A window that no
+	/// answer is left for, a message box or a file dialog, is cancelled and fails the test.
 	/// </summary>
 	static class Dialogs
 	{
@@ -218,16 +219,25 @@ namespace Dynamic_Range_Compressor.Tests
 		{
 			Queue<Func<Form, bool>> queue = new Queue<Func<Form, bool>>(answers);
 			HashSet<Form> seen = new HashSet<Form>();
+			List<string> unexpected = new List<string>();
 			Timer timer = new Timer();
 			timer.Interval = 1;
 			timer.Tick += delegate
 			{
 				seen.RemoveWhere(f => !f.Visible);
 				Form shown = Windows().FirstOrDefault(f => f.Visible && !(f is MainForm) && !seen.Contains(f));
-				if (queue.Count > 0 && shown != null && queue.Peek()(shown))
+				if (shown == null)
+					return;
+				if (queue.Count > 0 && queue.Peek()(shown))
 				{
 					seen.Add(shown);
 					queue.Dequeue();
+				}
+				else if (queue.Count == 0 && shown.GetType().Assembly != typeof(MainForm).Assembly)
+				{
+					// (the program's phase dialogs close themselves)
+					unexpected.Add(shown.Text);
+					shown.DialogResult = DialogResult.Cancel;
 				}
 			};
 			timer.Start();
@@ -240,6 +250,7 @@ namespace Dynamic_Range_Compressor.Tests
 				timer.Dispose();
 			}
 			Assert.Empty(queue);
+			Assert.Empty(unexpected);
 		}
 
 		/// <summary>
