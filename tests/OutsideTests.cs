@@ -47,6 +47,7 @@ namespace Dynamic_Range_Compressor.Tests
 			const string key = @"Software\Quasano\Dynamic Range Compressor";
 			string song = Wav.Write("song.wav", Wav.Song);
 			string first = Viewer("first"), second = Viewer("second");
+			object before = Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + key, "ViewExecutable", null);
 			using (RegistryKey stored = Registry.LocalMachine.OpenSubKey(key, true))
 				if (stored != null)
 					stored.DeleteValue("ViewExecutable", false);
@@ -63,8 +64,14 @@ namespace Dynamic_Range_Compressor.Tests
 				Dialogs.Answer(() => Its.Mouse(form, "viewCompressedBtn", "Down", 5, 5, MouseButtons.Right),
 					Dialogs.Choose(Its.Get<FileDialog>(form, "viewExeFileDialog"), second));
 			}
-			using (RegistryKey stored = Registry.LocalMachine.OpenSubKey(key))
+			using (RegistryKey stored = Registry.LocalMachine.OpenSubKey(key, true))
+			{
 				Assert.Equal(second, stored.GetValue("ViewExecutable"));
+				if (before == null)
+					stored.DeleteValue("ViewExecutable");
+				else
+					stored.SetValue("ViewExecutable", before);
+			}
 		}
 
 		/// <summary>
