@@ -39,7 +39,6 @@ namespace Dynamic_Range_Compressor
             // 
             this.headingTextBox.Dock = System.Windows.Forms.DockStyle.Top;
             this.headingTextBox.Location = new System.Drawing.Point(0, 0);
-            this.headingTextBox.Multiline = false;
             this.headingTextBox.Name = "headingTextBox";
             this.headingTextBox.ReadOnly = true;
             this.headingTextBox.ScrollBars = System.Windows.Forms.RichTextBoxScrollBars.None;
