@@ -151,11 +151,6 @@ namespace Dynamic_Range_Compressor.Tests
 			return (T)Field(owner, name).GetValue(owner);
 		}
 
-		public static void Set(object owner, string name, object value)
-		{
-			Field(owner, name).SetValue(owner, value);
-		}
-
 		static FieldInfo Field(object owner, string name)
 		{
 			for (Type type = owner as Type ?? owner.GetType(); ; type = type.BaseType)
