@@ -2,7 +2,7 @@ namespace Dynamic_Range_Compressor
 {
 	/// <summary>
 	/// The amplification limit (×): the red curve in amplifPanel, the gain that lifts an amplitude to
-	/// the lower amplitude limit.
+	/// the lower amplitude limit. It is never below 1, since ramping climbs from 1 × to it.
 	/// </summary>
 	public class AmplifLimit : AmplifSetting
 	{
@@ -12,7 +12,7 @@ namespace Dynamic_Range_Compressor
 
 		protected override float Curve(float amplit)
 		{
-			return mainForm.amplitLimMin / 100 / amplit;
+			return System.Math.Max(1, mainForm.amplitLimMin / 100 / amplit);
 		}
 
 		protected override float Maximum

@@ -520,6 +520,10 @@ namespace Dynamic_Range_Compressor
 
 			e.Graphics.RotateTransform( -90 );
 			e.Graphics.DrawString("Strength", font, brush, - filterStrengthAxisY / 2, 0, format );
+			brush.Dispose();
+			pen.Dispose();
+			font.Dispose();
+			format.Dispose();
 
 			filterMinEdit.Text = string.Format( "{0:f0} ×", filterMin / 1 );
 			filterMaxEdit.Text = string.Format( "{0:f0} ×", filterMax / 1 );
@@ -602,6 +606,10 @@ namespace Dynamic_Range_Compressor
 
 			e.Graphics.RotateTransform( -90 );
 			e.Graphics.DrawString("Tolerance", font, brush, - roundingPanelAxisY / 2, 0, format );
+			brush.Dispose();
+			pen.Dispose();
+			font.Dispose();
+			format.Dispose();
 		}
 
 		private void roundingPanel_Mouse(object sender, MouseEventArgs e)
@@ -667,11 +675,15 @@ namespace Dynamic_Range_Compressor
 				}
 			}
 			fadePanel_Paint2( fadeInPanel, e.Graphics, pen, brush, font, format, fadeInThresh, fadeInPanelAmplit );
+			pen.Dispose();
+			brush.Dispose();
+			font.Dispose();
+			format.Dispose();
 		}
 
 		private void fadeOutPanel_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
-			Pen pen = new Pen( fadeInPanel.Enabled? Color.Black : Color.FromKnownColor( KnownColor.ControlDark ), 1 );
+			Pen pen = new Pen( fadeOutPanel.Enabled? Color.Black : Color.FromKnownColor( KnownColor.ControlDark ), 1 );
 			SolidBrush brush = new SolidBrush( BackColor );
 			Font font = new Font( "Microsoft Sans Serif", 8.25f );
 			StringFormat format = new StringFormat();
@@ -705,6 +717,10 @@ namespace Dynamic_Range_Compressor
 				}
 			}
 			fadePanel_Paint2( fadeOutPanel, e.Graphics, pen, brush, font, format, fadeOutThresh, fadeOutPanelAmplit );
+			pen.Dispose();
+			brush.Dispose();
+			font.Dispose();
+			format.Dispose();
 		}
 
 		private void fadePanel_Paint1(Panel fadePanel, Graphics graphics, Pen pen, SolidBrush brush, Font font, StringFormat format)

@@ -95,13 +95,16 @@ namespace Dynamic_Range_Compressor {
 		}
 
 		/// <summary>
-		/// Opens the key under HKEY_LOCAL_MACHINE with write access and creates any missing subkeys
+		/// Opens the key under HKEY_CURRENT_USER with write access and creates any missing subkeys
 		/// on the way down.
 		/// </summary>
 		private Microsoft.Win32.RegistryKey OpenRegistry() {
-			Microsoft.Win32.RegistryKey key1 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Software", true);
+			Microsoft.Win32.RegistryKey key1 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software", true);
 			Microsoft.Win32.RegistryKey key2 =  key1.CreateSubKey("Quasano");
-			return key2.CreateSubKey("Dynamic Range Compressor");
+			Microsoft.Win32.RegistryKey key3 = key2.CreateSubKey("Dynamic Range Compressor");
+			key2.Close();
+			key1.Close();
+			return key3;
 		}
 
 		private void saveSettingsBtn_Click(object sender, System.EventArgs e) {
@@ -186,7 +189,7 @@ namespace Dynamic_Range_Compressor {
 			Setting setting;
 
 			try {
-				reader = new BinaryReader(File.Open(filename, FileMode.Open));
+				reader = new BinaryReader(File.OpenRead(filename));
 				do {
 					setting = (Setting)reader.ReadInt32();
 					switch (setting) {
@@ -371,6 +374,7 @@ namespace Dynamic_Range_Compressor {
 			calcForm.textBox.ScrollToCaret();
 
 			calcForm.ShowDialog();
+			calcForm.Dispose();
 		}
  
 		private void WriteCalcHeaders(RichTextBox textBox) {
@@ -650,14 +654,14 @@ namespace Dynamic_Range_Compressor {
 			if (!PrepareForAmplifPhase())
 				return;
 			// The X position is converted from this panel's coordinates to amplifPanel's, then
-			// scaled so the full width gives a proportion of 0.1. The value is clamped to 0–1
+			// scaled so the full width gives a proportion of 0.1. The value is clamped to 0–0.1
 			// afterwards.
 			float prop = (float)(e.X + amplifPropPanel.Left - amplifPanel.Left) / (amplifPanel.Width - 1) / 10;
 
 			if (prop < 0)
 				prop = 0;
-			else if (prop > 1)
-				prop = 1;
+			else if (prop > 0.1f)
+				prop = 0.1f;
 
 			// One drag sets the same proportion for both settings, so the two dashed markers move
 			// together.
@@ -682,6 +686,7 @@ namespace Dynamic_Range_Compressor {
 			format.LineAlignment = StringAlignment.Center;
 			e.Graphics.DrawString(((float)(float)(AmplifSetting)compressionFactor * 100).ToString("0"), font, Brushes.Blue, amplifFactorPanel.Width - 2, y1, format);
 			font.Dispose();
+			format.Dispose();
 		}
 
 		private void amplifLimitPanel_Paint(object sender, PaintEventArgs e) {
@@ -694,6 +699,7 @@ namespace Dynamic_Range_Compressor {
 			format.LineAlignment = StringAlignment.Center;
 			e.Graphics.DrawString(amplifLimit.Setting.ToString("0"), font, Brushes.Red, 1, y2, format);
 			font.Dispose();
+			format.Dispose();
 		}
 
 		private void amplifPropPanel_Paint(object sender, PaintEventArgs e) {
@@ -711,6 +717,7 @@ namespace Dynamic_Range_Compressor {
 			e.Graphics.DrawString(compressionFactor.Proportion.ToString("0.0%"), font, Brushes.Blue, x1, 1, format);
 			e.Graphics.DrawString(amplifLimit.Proportion.ToString("0.0%"), font, Brushes.Red, x2, 1 + font.Height, format);
 			font.Dispose();
+			format.Dispose();
 		}
 
 		/// <summary>
@@ -727,7 +734,7 @@ namespace Dynamic_Range_Compressor {
 		private void amplifLimitPanel_MouseMove(object sender, MouseEventArgs e) {
 			if (!AmplifScaleDragged(sender, e))
 				return;
-			amplifLimit.Setting = Math.Max(0f, Math.Min(maxMaxAmplif, 100 * (1 - (float)e.Y / amplifPanel.Height)));
+			amplifLimit.Setting = Math.Max(1f, Math.Min(maxMaxAmplif, 100 * (1 - (float)e.Y / amplifPanel.Height)));
 			MaxAmplifChanged();
 		}
 

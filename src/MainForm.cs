@@ -160,98 +160,106 @@ namespace Dynamic_Range_Compressor
 		// open WAV file
 		private void Open()
 		{
-			binReader = new BinaryReader(File.Open(openFileDialog.FileName, FileMode.Open));
-			char[] chunkID = binReader.ReadChars(4), subchunkID;
-			string id = new string(chunkID);
-			if (id != "RIFF")
-				throw new Exception("Invalid ChunkID");
-
-			binReader.ReadBytes(4);								// skip ChunkSize
-
-			char[] format = binReader.ReadChars(4);
-			string fm = new string(format);
-			if (fm != "WAVE")
-				throw new Exception("Invalid Format");
-
-			subchunkID = binReader.ReadChars(4);
-			string sbcID = new string(subchunkID);
-			// A single LIST chunk is tolerated before fmt. Any other chunk there fails the check
-			// below.
-			if (sbcID == "LIST")									// skip 'LIST' subchunk
-				sbcID = SkipListSubchunk();
-			if (sbcID != "fmt ")
-				throw new Exception("Invalid SubchunkID (expecting 'fmt ')");
-
-			uint sbcSz = binReader.ReadUInt32();
-
-			switch (sbcSz)
+			binReader = new BinaryReader(File.OpenRead(openFileDialog.FileName));
+			// The reader is closed even when a check below refuses the file.
+			try
 			{
-				case 16:										// standard subchunk size
-				case 18:
-					short audioFormat = binReader.ReadInt16();
-					if (audioFormat != 1)
-						throw new Exception("Invalid AudioFormat");
+				char[] chunkID = binReader.ReadChars(4), subchunkID;
+				string id = new string(chunkID);
+				if (id != "RIFF")
+					throw new Exception("Invalid ChunkID");
 
-					short numChannels = binReader.ReadInt16();
-					if (numChannels != 2)
-						throw new Exception("Invalid NumChannels");
+				binReader.ReadBytes(4);								// skip ChunkSize
 
-					SampleRate = (uint)binReader.ReadInt32();
-					int byteRate = binReader.ReadInt32();
-					short blockAlign = binReader.ReadInt16();
-					short bitsPerSample = binReader.ReadInt16();
-					if (bitsPerSample != 16)
-						throw new Exception("Invalid BitsPerSample");
+				char[] format = binReader.ReadChars(4);
+				string fm = new string(format);
+				if (fm != "WAVE")
+					throw new Exception("Invalid Format");
+
+				subchunkID = binReader.ReadChars(4);
+				string sbcID = new string(subchunkID);
+				// A single LIST chunk is tolerated before fmt. Any other chunk there fails the check
+				// below.
+				if (sbcID == "LIST")									// skip 'LIST' subchunk
+					sbcID = SkipListSubchunk();
+				if (sbcID != "fmt ")
+					throw new Exception("Invalid SubchunkID (expecting 'fmt ')");
+
+				uint sbcSz = binReader.ReadUInt32();
+
+				switch (sbcSz)
+				{
+					case 16:										// standard subchunk size
+					case 18:
+						short audioFormat = binReader.ReadInt16();
+						if (audioFormat != 1)
+							throw new Exception("Invalid AudioFormat");
+
+						short numChannels = binReader.ReadInt16();
+						if (numChannels != 2)
+							throw new Exception("Invalid NumChannels");
+
+						SampleRate = (uint)binReader.ReadInt32();
+						int byteRate = binReader.ReadInt32();
+						short blockAlign = binReader.ReadInt16();
+						short bitsPerSample = binReader.ReadInt16();
+						if (bitsPerSample != 16)
+							throw new Exception("Invalid BitsPerSample");
 					
-					// Example: 44100 Hz stereo 16-bit must give 176400 bytes per second.
-					if (byteRate != SampleRate * numChannels * bitsPerSample / 8)
-						throw new Exception("ByteRate doesn't compute");
-					if (blockAlign != numChannels * bitsPerSample / 8)
-						throw new Exception("BlockAlign doesn't compute");
-					// The 18-byte form carries an extension size field, which must be 0 here.
-					if (sbcSz == 18)								// Standard allows for an extension chunk
-					{
-						short extraFmtBytes = binReader.ReadInt16();
-						if (extraFmtBytes != 0)
-							throw new Exception("Invalid ExtraFormatBytes");
-					}
+						// Example: 44100 Hz stereo 16-bit must give 176400 bytes per second.
+						if (byteRate != SampleRate * numChannels * bitsPerSample / 8)
+							throw new Exception("ByteRate doesn't compute");
+						if (blockAlign != numChannels * bitsPerSample / 8)
+							throw new Exception("BlockAlign doesn't compute");
+						// The 18-byte form carries an extension size field, which must be 0 here.
+						if (sbcSz == 18)								// Standard allows for an extension chunk
+						{
+							short extraFmtBytes = binReader.ReadInt16();
+							if (extraFmtBytes != 0)
+								throw new Exception("Invalid ExtraFormatBytes");
+						}
 
-					subchunkID = binReader.ReadChars(4);
-					sbcID = new string(subchunkID);
-					if (sbcID == "LIST")								// skip 'LIST' subchunk
-						sbcID = SkipListSubchunk();
-					if (sbcID != "data")
-						throw new Exception("Invalid SubchunkID (expecting 'data')");
+						subchunkID = binReader.ReadChars(4);
+						sbcID = new string(subchunkID);
+						if (sbcID == "LIST")								// skip 'LIST' subchunk
+							sbcID = SkipListSubchunk();
+						if (sbcID != "data")
+							throw new Exception("Invalid SubchunkID (expecting 'data')");
 
-					sbcSz = (uint)binReader.ReadInt32();
-					// Odd sizes cannot hold whole 16-bit samples.
-					if (sbcSz % 2 == 1)
-						throw new Exception("Odd-sized 'data' subchunk");
+						sbcSz = (uint)binReader.ReadInt32();
+						// Odd sizes cannot hold whole 16-bit samples.
+						if (sbcSz % 2 == 1)
+							throw new Exception("Odd-sized 'data' subchunk");
 
-					// Only the header is read here. The reader is closed and the data offset kept.
-					dataSubchunkPosition = (uint)binReader.BaseStream.Position;
-					binReader.Close();
+						// Only the header is read here. The reader is closed and the data offset kept.
+						dataSubchunkPosition = (uint)binReader.BaseStream.Position;
+						binReader.Close();
 
-					// Counts sample frames per channel, which is bytes / 4 for 16-bit stereo.
-					// Example: 1,764,000 bytes gives 441,000.
-					NumSamples = (uint)((long)((ulong)sbcSz * 8) / numChannels / bitsPerSample);
-					// Rounds to the nearest second. Example: 463,050 samples at 44100 Hz (10.5 s)
-					// shows as 0:11.
-					long fileDuration = (NumSamples + (SampleRate / 2)) / SampleRate;
-					FileDurationEdit.Text = string.Format("{0:G}:{1:D2}", fileDuration / 60, fileDuration % 60);
+						// Counts sample frames per channel, which is bytes / 4 for 16-bit stereo.
+						// Example: 1,764,000 bytes gives 441,000.
+						NumSamples = (uint)((long)((ulong)sbcSz * 8) / numChannels / bitsPerSample);
+						// Rounds to the nearest second. Example: 463,050 samples at 44100 Hz (10.5 s)
+						// shows as 0:11.
+						long fileDuration = (NumSamples + (SampleRate / 2)) / SampleRate;
+						FileDurationEdit.Text = string.Format("{0:G}:{1:D2}", fileDuration / 60, fileDuration % 60);
 
-					// The phase comes first, so that the window count is worked out for this file.
-					UpdatePhase(Phase.OPEN);
-					WindowDurationBar_Scroll(null, null);
+						// The phase comes first, so that the window count is worked out for this file.
+						UpdatePhase(Phase.OPEN);
+						WindowDurationBar_Scroll(null, null);
 
-					durationLbl.Enabled = true;
-					OpenBtn.BackColor = Color.PaleGreen;
-					Text = "Compressor - " + Path.GetFileName(openFileDialog.FileName);
-					saveFileDialog.FileName = "";
-					break;
+						durationLbl.Enabled = true;
+						OpenBtn.BackColor = Color.PaleGreen;
+						Text = "Compressor - " + Path.GetFileName(openFileDialog.FileName);
+						saveFileDialog.FileName = "";
+						break;
 
-				default:
-					throw new Exception("Invalid 'fmt ' subchunk size");
+					default:
+						throw new Exception("Invalid 'fmt ' subchunk size");
+				}
+			}
+			finally
+			{
+				binReader.Close();
 			}
 		}
 
@@ -910,6 +918,7 @@ namespace Dynamic_Range_Compressor
 			pen.Dispose();
 			brush.Dispose();
 			font.Dispose();
+			format.Dispose();
 		}
 	}
 }

@@ -57,145 +57,152 @@ namespace Dynamic_Range_Compressor
             // This is set first, so only a Cancel click handled during DoEvents changes it and
             // stops the loop.
             this.DialogResult = DialogResult.OK;
-            this.binReader = new BinaryReader(File.Open(mainForm.openFileDialog.FileName, FileMode.Open));
+            this.binReader = new BinaryReader(File.OpenRead(mainForm.openFileDialog.FileName));
             this.binWriter = new BinaryWriter(File.Open(mainForm.saveFileDialog.FileName, FileMode.Create));
-			// Copy RIFF header and 'fmt ' chunk from old file to new file
-			this.thisBuf = this.binReader.ReadBytes(12);
-			this.binWriter.Write(this.thisBuf);
-			while (true)
+			// The files are closed even when processing fails.
+			try
 			{
-				name = this.binReader.ReadChars(4);
-				string nameString = new string(name);
-				size = this.binReader.ReadInt32();
-				if (nameString == "data")
+				// Copy RIFF header and 'fmt ' chunk from old file to new file
+				this.thisBuf = this.binReader.ReadBytes(12);
+				this.binWriter.Write(this.thisBuf);
+				while (true)
 				{
-					break;
-				}
-				else
-				{
-					this.thisBuf = this.binReader.ReadBytes(size);
-					this.binWriter.Write(name);
-					this.binWriter.Write(size);
-					this.binWriter.Write(this.thisBuf);
-					// RIFF chunks are padded to an even length. A pad byte is skipped in the input
-					// if present and is always written to the output.
-					if (size % 2 == 1)
+					name = this.binReader.ReadChars(4);
+					string nameString = new string(name);
+					size = this.binReader.ReadInt32();
+					if (nameString == "data")
 					{
-						if (this.binReader.BaseStream.Position < this.binReader.BaseStream.Length)
+						break;
+					}
+					else
+					{
+						this.thisBuf = this.binReader.ReadBytes(size);
+						this.binWriter.Write(name);
+						this.binWriter.Write(size);
+						this.binWriter.Write(this.thisBuf);
+						// RIFF chunks are padded to an even length. A pad byte is skipped in the input
+						// if present and is always written to the output.
+						if (size % 2 == 1)
 						{
-							this.binReader.ReadByte();
+							if (this.binReader.BaseStream.Position < this.binReader.BaseStream.Length)
+							{
+								this.binReader.ReadByte();
+							}
+							this.binWriter.Write((byte) 0);
 						}
-						this.binWriter.Write((byte) 0);
 					}
 				}
-			}
-			// The data chunk header is copied unchanged, because amplification keeps the byte
-			// count.
-			this.binWriter.Write(name);
-			this.binWriter.Write(size);
-			// Write data chunk - possibly amplified and damped/clipped
-			this.mainForm.phaseStats[(int) Phase.InputWav].maxAmplit = this.mainForm.phaseStats[(int) Phase.OutputWav].maxAmplit = 0;
-			ReadAndAmplifyBuffer(0);
-			// This primes the smoothing window with the first Size/2 frames of window 0, so the
-			// first output frame sits at its centre.
-			for (i = 0; i < this.smoothWindow.Size / 2; i++)
-			{
-                this.smoothWindow.Push(Sample(this.nextBuf, i, 0), Sample(this.nextBuf, i, 1));
-			}
-			for (currentWindow = 0; (currentWindow < this.mainForm.WindowCount) && (this.DialogResult != DialogResult.Cancel); currentWindow++)
-			{
-				// The next window is read one step ahead, so pushes can run past the end of this
-				// buffer into the next one.
-				this.thisBuf = this.nextBuf;
-				if (currentWindow < this.mainForm.WindowCount - 1)
+				// The data chunk header is copied unchanged, because amplification keeps the byte
+				// count.
+				this.binWriter.Write(name);
+				this.binWriter.Write(size);
+				// Write data chunk - possibly amplified and damped/clipped
+				this.mainForm.phaseStats[(int) Phase.InputWav].maxAmplit = this.mainForm.phaseStats[(int) Phase.OutputWav].maxAmplit = 0;
+				ReadAndAmplifyBuffer(0);
+				// This primes the smoothing window with the first Size/2 frames of window 0, so the
+				// first output frame sits at its centre.
+				for (i = 0; i < this.smoothWindow.Size / 2; i++)
 				{
-					ReadAndAmplifyBuffer(currentWindow + 1);
+                    this.smoothWindow.Push(Sample(this.nextBuf, i, 0), Sample(this.nextBuf, i, 1));
 				}
-                sampleCount = (this.thisBuf.Length >> 2);
-				if (this.smoothWindow.Effective)
+				for (currentWindow = 0; (currentWindow < this.mainForm.WindowCount) && (this.DialogResult != DialogResult.Cancel); currentWindow++)
 				{
-					// Pushes run Size/2 frames ahead of output frame j. Writes to thisBuf at j
-					// therefore land behind the read position and never feed back into the filter
-					// input.
-					sampleIndex = this.smoothWindow.Size >> 1;
-					pushBuf = this.thisBuf;
-                    sampleBytes = (pushBuf.Length >> 2); // len/4
-					for (j = 0; j < sampleCount; j++)
+					// The next window is read one step ahead, so pushes can run past the end of this
+					// buffer into the next one.
+					this.thisBuf = this.nextBuf;
+					if (currentWindow < this.mainForm.WindowCount - 1)
 					{
-						// After the last window there is nothing left to read ahead, so zeros are
-						// pushed instead.
-						if ((pushBuf != null) && (sampleBytes > sampleIndex))
+						ReadAndAmplifyBuffer(currentWindow + 1);
+					}
+                    sampleCount = (this.thisBuf.Length >> 2);
+					if (this.smoothWindow.Effective)
+					{
+						// Pushes run Size/2 frames ahead of output frame j. Writes to thisBuf at j
+						// therefore land behind the read position and never feed back into the filter
+						// input.
+						sampleIndex = this.smoothWindow.Size >> 1;
+						pushBuf = this.thisBuf;
+                        sampleBytes = (pushBuf.Length >> 2); // len/4
+						for (j = 0; j < sampleCount; j++)
 						{
-							this.smoothWindow.Push(Sample(pushBuf, sampleIndex, 0), Sample(pushBuf, sampleIndex, 1));
-						}
-						else
-						{
-							this.smoothWindow.Push(0, 0);
-						}
-						amplification = CalcSampleAmplif(j, sampleCount, this.mainForm.windows[currentWindow]);
-						float filterSetting;
-						// Gain is mapped linearly to a filter strength from 0 to 1. For example,
-						// filterMin 2, filterMax 4 and gain 3 give 0.5.
-						if (amplification <= this.mainForm.filterMin)
-						{
-							filterSetting = 0f;
-						}
-						else
-						{
-							if (amplification >= this.mainForm.filterMax)
+							// After the last window there is nothing left to read ahead, so zeros are
+							// pushed instead.
+							if ((pushBuf != null) && (sampleBytes > sampleIndex))
 							{
-								filterSetting = 1f;
+								this.smoothWindow.Push(Sample(pushBuf, sampleIndex, 0), Sample(pushBuf, sampleIndex, 1));
 							}
 							else
 							{
-								filterSetting = (amplification - this.mainForm.filterMin) / (this.mainForm.filterMax - this.mainForm.filterMin);
+								this.smoothWindow.Push(0, 0);
+							}
+							amplification = CalcSampleAmplif(j, sampleCount, this.mainForm.windows[currentWindow]);
+							float filterSetting;
+							// Gain is mapped linearly to a filter strength from 0 to 1. For example,
+							// filterMin 2, filterMax 4 and gain 3 give 0.5.
+							if (amplification <= this.mainForm.filterMin)
+							{
+								filterSetting = 0f;
+							}
+							else
+							{
+								if (amplification >= this.mainForm.filterMax)
+								{
+									filterSetting = 1f;
+								}
+								else
+								{
+									filterSetting = (amplification - this.mainForm.filterMin) / (this.mainForm.filterMax - this.mainForm.filterMin);
+								}
+							}
+							for (channel = 0; channel <= 1; channel++)
+							{
+                                tempSampleValue = this.smoothWindow.Smooth(channel, filterSetting);
+                                Sample(j, channel, tempSampleValue);
+							}
+							sampleIndex++;
+							if (sampleIndex == sampleCount)
+							{
+								if (currentWindow < this.mainForm.WindowCount - 1)
+								{
+									pushBuf = this.nextBuf;
+                                    sampleBytes = (pushBuf.Length >> 2);
+									sampleIndex = 0;
+								}
+								else
+								{
+									pushBuf = null;
+									sampleBytes = 0;
+								}
 							}
 						}
+					}
+					else
+					{
+                        this.samplesFilteredNot += (sampleCount << 1); // mult 2
+					}
+                    for (sampleIndex = 0; sampleIndex < sampleCount; sampleIndex++)
+					{
 						for (channel = 0; channel <= 1; channel++)
 						{
-                            tempSampleValue = this.smoothWindow.Smooth(channel, filterSetting);
-                            Sample(j, channel, tempSampleValue);
-						}
-						sampleIndex++;
-						if (sampleIndex == sampleCount)
-						{
-							if (currentWindow < this.mainForm.WindowCount - 1)
-							{
-								pushBuf = this.nextBuf;
-                                sampleBytes = (pushBuf.Length >> 2);
-								sampleIndex = 0;
-							}
-							else
-							{
-								pushBuf = null;
-								sampleBytes = 0;
-							}
+                            sample = Sample(thisBuf, sampleIndex, channel);
+							// Math.Abs throws on Int16.MinValue, so that value is counted as
+							// Int16.MaxValue.
+							sample = (sample == Int16.MinValue ? Int16.MaxValue : Math.Abs(sample));
+							this.sumFinalAmplits += sample;
+							this.mainForm.phaseStats[(int) Phase.OutputWav].maxAmplit = Math.Max(this.mainForm.phaseStats[(int) Phase.OutputWav].maxAmplit, sample);
 						}
 					}
+					this.binWriter.Write(this.thisBuf);
+                    progressBar.Value = (int) (100.0 * currentWindow / this.mainForm.WindowCount);
+					// This lets a Cancel click be handled between windows.
+					Application.DoEvents();
 				}
-				else
-				{
-                    this.samplesFilteredNot += (sampleCount << 1); // mult 2
-				}
-                for (sampleIndex = 0; sampleIndex < sampleCount; sampleIndex++)
-				{
-					for (channel = 0; channel <= 1; channel++)
-					{
-                        sample = Sample(thisBuf, sampleIndex, channel);
-						// Math.Abs throws on Int16.MinValue, so that value is counted as
-						// Int16.MaxValue.
-						sample = (sample == Int16.MinValue ? Int16.MaxValue : Math.Abs(sample));
-						this.sumFinalAmplits += sample;
-						this.mainForm.phaseStats[(int) Phase.OutputWav].maxAmplit = Math.Max(this.mainForm.phaseStats[(int) Phase.OutputWav].maxAmplit, sample);
-					}
-				}
-				this.binWriter.Write(this.thisBuf);
-                progressBar.Value = (int) (100.0 * currentWindow / this.mainForm.WindowCount);
-				// This lets a Cancel click be handled between windows.
-				Application.DoEvents();
 			}
-			this.binWriter.Close();
-			this.binReader.Close();
+			finally
+			{
+				this.binWriter.Close();
+				this.binReader.Close();
+			}
         }
         /// <summary>
         /// Extract 16-bit sint
@@ -268,8 +275,8 @@ namespace Dynamic_Range_Compressor
             // from throwing on Int16.MinValue.
             this.mainForm.phaseStats[(int) Phase.InputWav].maxAmplit = Math.Max(this.mainForm.phaseStats[(int) Phase.InputWav].maxAmplit, Math.Abs((int) sample));
             this.sumInitialAmplits += Math.Abs((long) sample);
-            // Math.Round rounds halves to even.
-            sample = (short) Math.Round(amplification * sample, 0);
+            // Math.Round rounds halves to even, and the result is clipped to the 16-bit range.
+            sample = (short) Math.Max(Int16.MinValue, Math.Min(Int16.MaxValue, Math.Round(amplification * sample, 0)));
             this.nextBuf[bufIndex] = (byte) (sample & 255);
             this.nextBuf[bufIndex + 1] = (byte) (sample >> 8);
         }

@@ -38,7 +38,7 @@ namespace Dynamic_Range_Compressor
             this.mainForm.bytesPerWindow = (int) this.mainForm.SamplesPerWindow * 4;
             this.mainForm.windows = new Window[this.mainForm.WindowCount];
             this.mainForm.phaseStats[(int) Phase.SEGMENT].sumAmplits = this.mainForm.phaseStats[(int) Phase.SEGMENT].maxAmplit = 0;
-            using (BinaryReader binReader = new BinaryReader(File.Open(this.mainForm.openFileDialog.FileName, FileMode.Open, FileAccess.Read)))
+            using (BinaryReader binReader = new BinaryReader(File.OpenRead(this.mainForm.openFileDialog.FileName)))
             {
                 binReader.BaseStream.Position = this.mainForm.dataSubchunkPosition;
                 for (window = 0; window < this.mainForm.WindowCount; window++)

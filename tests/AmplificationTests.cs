@@ -34,6 +34,11 @@ namespace Dynamic_Range_Compressor.Tests
 				Assert.True(Near(drawn, middle, graph.Height * (1 - Spread.Limit(form, middle) / 100), c => c.R > 150 && c.B < 100));
 				Bitmap scale = Draw(form, "amplifPropPanel");
 				Assert.True(Enumerable.Range(0, scale.Width).Any(i => Near(scale, i, 20, c => c.R > 150 && c.B < 100)));
+
+				// past the right edge the proportion stays at the full width's 0.1
+				Its.Mouse(form, "amplifPropPanel", "Move", Its.Get<Panel>(form, "amplifPropPanel").Width + 50, 10);
+				Assert.Equal(0.1f, form.compressionFactor.Proportion);
+				Assert.Equal(0.1f, form.amplifLimit.Proportion);
 			}
 		}
 

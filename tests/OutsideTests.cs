@@ -47,8 +47,8 @@ namespace Dynamic_Range_Compressor.Tests
 			const string key = @"Software\Quasano\Dynamic Range Compressor";
 			string song = Wav.Write("song.wav", Wav.Song);
 			string first = Viewer("first"), second = Viewer("second");
-			object before = Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + key, "ViewExecutable", null);
-			using (RegistryKey stored = Registry.LocalMachine.OpenSubKey(key, true))
+			object before = Registry.GetValue(@"HKEY_CURRENT_USER\" + key, "ViewExecutable", null);
+			using (RegistryKey stored = Registry.CurrentUser.OpenSubKey(key, true))
 				if (stored != null)
 					stored.DeleteValue("ViewExecutable", false);
 
@@ -64,7 +64,7 @@ namespace Dynamic_Range_Compressor.Tests
 				Dialogs.Answer(() => Its.Mouse(form, "viewCompressedBtn", "Down", 5, 5, MouseButtons.Right),
 					Dialogs.Choose(Its.Get<FileDialog>(form, "viewExeFileDialog"), second));
 			}
-			using (RegistryKey stored = Registry.LocalMachine.OpenSubKey(key, true))
+			using (RegistryKey stored = Registry.CurrentUser.OpenSubKey(key, true))
 			{
 				Assert.Equal(second, stored.GetValue("ViewExecutable"));
 				if (before == null)

@@ -51,6 +51,14 @@ namespace Dynamic_Range_Compressor.Tests
 				Assert.NotEqual("0.0", Its.Get<TextBox>(form, "rampWinChangedEdit").Text);
 				Assert.NotEqual("", Its.Cell(form, "rampGrid", 1, 2));
 			}
+			// with the default settings, a file loud throughout gets a limit of 1 × and ramps
+			short[] loud = new short[] { 1000, 4000 }.Concat(Enumerable.Repeat((short)20000, 20)).Concat(new short[] { 3000, 500 }).ToArray();
+			using (MainForm form = Its.Start(Wav.Write("loud.wav", loud)))
+			{
+				Its.Click(form, "smoothBtn");
+				Assert.Equal(1, form.amplifLimit.Setting);
+				Assert.Equal(Phase.RAMP, Its.Phase(form));
+			}
 		}
 
 		[Fact]
@@ -59,6 +67,7 @@ namespace Dynamic_Range_Compressor.Tests
 			string original = Wav.Write("song.wav", Wav.Song);
 			string compressed = Path.Combine(Wav.Folder, "saved.wav");
 			using (MainForm form = Song())
+			using (File.OpenRead(original))										// held open by a player
 			{
 				Dialogs.Answer(() => Its.Click(form, "saveBtn"), Dialogs.Choose(form.saveFileDialog, compressed));
 				Assert.Equal(Phase.FILTER, Its.Phase(form));
