@@ -12,7 +12,12 @@ namespace Dynamic_Range_Compressor
 
 		protected override float Curve(float amplit)
 		{
-			return System.Math.Max(1, mainForm.amplitLimMin / 100 / amplit);
+			return mainForm.amplitLimMin / 100 / amplit;
+		}
+
+		protected override float Minimum
+		{
+			get { return 1; }
 		}
 
 		protected override float Maximum

@@ -71,7 +71,7 @@ namespace Dynamic_Range_Compressor
 			else
 			{
 				int x = Math.Min((int)(proportion * width * 10 + 0.5f), width);
-				setting = Math.Max(0f, Math.Min(Curve(amplitDist[x]), Maximum));
+				setting = Math.Max(Minimum, Math.Min(Curve(amplitDist[x]), Maximum));
 			}
 		}
 
@@ -79,6 +79,11 @@ namespace Dynamic_Range_Compressor
 		/// The setting whose marker stands over windows of amplitude amplit (fraction of full scale).
 		/// </summary>
 		protected abstract float Curve(float amplit);
+
+		/// <summary>
+		/// The lowest value the setting takes.
+		/// </summary>
+		protected abstract float Minimum { get; }
 
 		/// <summary>
 		/// The top of the setting's scale in amplifPanel.

@@ -17,6 +17,11 @@ namespace Dynamic_Range_Compressor
 			return (amplit < lowAmplit) ? amplifLo - amplit * (amplifHi - amplifLo) / (lowAmplit - amplit) : -1;
 		}
 
+		protected override float Minimum
+		{
+			get { return 0; }
+		}
+
 		protected override float Maximum
 		{
 			get { return 1; }
