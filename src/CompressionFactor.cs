@@ -11,7 +11,7 @@ namespace Dynamic_Range_Compressor
 
 		protected override float Curve(float amplit)
 		{
-			float lowAmplit = mainForm.phaseStats[(int)Phase.ESTIMATE].maxAmplit / 32767f;
+			float lowAmplit = mainForm.phaseStats[(int)Phase.SEGMENT].maxAmplit / 32767f;
 			float amplifLo = mainForm.amplitLimMin / 100;
 			float amplifHi = mainForm.amplitLimMax / 100;
 			return (amplit < lowAmplit) ? amplifLo - amplit * (amplifHi - amplifLo) / (lowAmplit - amplit) : -1;

@@ -305,8 +305,8 @@ namespace Dynamic_Range_Compressor
 
 		private bool SaveFileCheck()
 		{
-			// Only asks when processing has started but not yet reached the audit phase.
-			if ( phaseProgress <= Phase.LOADED || phaseProgress >= Phase.AUDIT ) return true;
+			// Only asks when processing has started but not yet written the compressed file.
+			if ( phaseProgress <= Phase.OPEN || phaseProgress >= Phase.FILTER ) return true;
 			
 			switch ( MessageBox.Show( "Save changes to sound file?", "Save", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question ) )
 			{

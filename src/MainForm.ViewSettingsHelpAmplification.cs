@@ -59,7 +59,7 @@ namespace Dynamic_Range_Compressor {
 			// Playing the compressed file needs the output written first, so an earlier phase
 			// triggers a save. The player starts only if the save leaves the phase at FILTER; any
 			// other phase means the save did not finish.
-			if (phaseProgress < Phase.WRITE) {
+			if (phaseProgress < Phase.FILTER) {
 				saveBtn_Click(sender, e);
 				if (phaseProgress != Phase.FILTER)
 					return;
@@ -331,7 +331,7 @@ namespace Dynamic_Range_Compressor {
 				calcForm.textBox.Text += i + "\t" + (int)startsAt / 60 + ":" + (startsAt % 60).ToString("00.0");
 				// Each column appears only after its phase has run, so the rows line up with the
 				// headings from WriteCalcHeaders.
-				if (phaseProgress >= Phase.ESTIMATE)
+				if (phaseProgress >= Phase.SEGMENT)
 					calcForm.textBox.Text += "\t" + ((float)windows[i].origAmplit / 32767).ToString("0.00%"); 
 				if (phaseProgress >= Phase.FADE) {
 					if (windows[i].fadeIn)
@@ -346,7 +346,7 @@ namespace Dynamic_Range_Compressor {
 					calcForm.textBox.Text += "\t" + ((float)windows[i].phrasedAmplit / 32767).ToString("0.00%");
 				if (phaseProgress >= Phase.ROUND) 
 					calcForm.textBox.Text += "\t" + ((float)windows[i].roundedAmplit / 32767).ToString("0.00%"); 
-				if (phaseProgress >= Phase.AMPLIF) {
+				if (phaseProgress >= Phase.AMPLIFY) {
 					// Gains of 999.99 or more are shown as asterisks so the column keeps its
 					// width.
 					string idealAmplif = windows[i].idealAmplif < 999.99 ? windows[i].idealAmplif.ToString("0.00") : "***.**";
@@ -379,7 +379,7 @@ namespace Dynamic_Range_Compressor {
  
 		private void WriteCalcHeaders(RichTextBox textBox) {
 			textBox.Text += "Window\tStart";
-			if (phaseProgress >= Phase.ESTIMATE)
+			if (phaseProgress >= Phase.SEGMENT)
 				textBox.Text += "\tOrig Amplit";
 			if (phaseProgress >= Phase.FADE)
 				textBox.Text += "\tFade\tFade Amplit";
@@ -387,7 +387,7 @@ namespace Dynamic_Range_Compressor {
 				textBox.Text += "\tPhrase Amplit";
 			if (phaseProgress >= Phase.ROUND)
 				textBox.Text += "\tRound Amplit";
-			if (phaseProgress >= Phase.AMPLIF)
+			if (phaseProgress >= Phase.AMPLIFY)
 				textBox.Text += "\tRaw Amplif\tLimit Amplif";
 			if (phaseProgress >= Phase.RAMP)
 				textBox.Text += "\tStart Amplif\tEnd Amplif";
@@ -561,7 +561,7 @@ namespace Dynamic_Range_Compressor {
 			int y2 = (int)(amplifPanel.Height * (1 - (float)(float)(AmplifSetting)amplifLimit / 100));
 
 			float amplit0 = amplitDist[0];
-			float lowAmplit  = phaseStats[(int)Phase.ESTIMATE].maxAmplit / 32767f;
+			float lowAmplit  = phaseStats[(int)Phase.SEGMENT].maxAmplit / 32767f;
 			float amplifLo = (float)amplitLimMin / 100;
 			float amplifHi = (float)amplitLimMax / 100;
 			// Blue curve: the value at amplit0 falls linearly from amplifLo at amplitude 0 toward

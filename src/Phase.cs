@@ -6,27 +6,17 @@ namespace Dynamic_Range_Compressor
 	/// </summary>
 	public enum Phase
 	{
-		ORIGINAL,
-		OPEN,
-		SEGMENT,
+		ORIGINAL,																		// statistics of the file read
+		OPEN,																			// opened, nothing to save yet
+		SEGMENT,																		// window amplitudes known
 		FADE,
 		PHRASE,
 		ROUND,
 		AMPLIFY,
 		LIMIT,
 		RAMP,
-		FILTER,
-		PLAY,
-
-		// other names for the same stages
-		InputWav = ORIGINAL,															// statistics of the file read
-		LOADED = OPEN,																	// opened, nothing to save yet
-		ESTIMATE = SEGMENT,																// window amplitudes known
-		AMPLIF = AMPLIFY,
-		RampingData = RAMP,
-		WRITE = FILTER,																	// compressed file written
-		AUDIT = FILTER,
-		OutputWav = FILTER																// statistics of the file written
+		FILTER,																			// compressed file written, and its statistics
+		PLAY
 	}
 
 	/// <summary>

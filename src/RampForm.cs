@@ -45,7 +45,7 @@ namespace Dynamic_Range_Compressor
             lastRatePerWindow = ((((float) (AmplifSetting)this.mainForm.amplifLimit) - 1) * this.mainForm.lastWindowDuration / this.mainForm.maxRampBar.Value / 100);
             assumedRatePerWindow = ratePerWindow;
             // Reset stats:
-            this.mainForm.phaseStats[(int) Phase.RampingData].sumAmplits = this.mainForm.phaseStats[(int) Phase.RampingData].maxAmplit = 0;
+            this.mainForm.phaseStats[(int) Phase.RAMP].sumAmplits = this.mainForm.phaseStats[(int) Phase.RAMP].maxAmplit = 0;
             // Each window's start and end gain is capped by its own and its neighbour's limit. It
             // is then lowered until reaching any other window's limit never needs a change faster
             // than ratePerWindow.
@@ -134,8 +134,8 @@ namespace Dynamic_Range_Compressor
                 // This estimates the peak after ramping: mean gain times roundedAmplit, rounded
                 // half up. For example, 1.5 × 1000 = 1500.
                 roundedAmplif = (int) (amplification * this.mainForm.windows[i].roundedAmplit + 0.5f);
-                this.mainForm.phaseStats[(int) Phase.RampingData].maxAmplit = Math.Max(this.mainForm.phaseStats[(int) Phase.RampingData].maxAmplit, roundedAmplif);
-                this.mainForm.phaseStats[(int) Phase.RampingData].sumAmplits += roundedAmplif;
+                this.mainForm.phaseStats[(int) Phase.RAMP].maxAmplit = Math.Max(this.mainForm.phaseStats[(int) Phase.RAMP].maxAmplit, roundedAmplif);
+                this.mainForm.phaseStats[(int) Phase.RAMP].sumAmplits += roundedAmplif;
             }
             Application.DoEvents();
             for (i = 0; i < this.mainForm.WindowCount - 1; i++)

@@ -97,7 +97,7 @@ namespace Dynamic_Range_Compressor
 				this.binWriter.Write(name);
 				this.binWriter.Write(size);
 				// Write data chunk - possibly amplified and damped/clipped
-				this.mainForm.phaseStats[(int) Phase.InputWav].maxAmplit = this.mainForm.phaseStats[(int) Phase.OutputWav].maxAmplit = 0;
+				this.mainForm.phaseStats[(int) Phase.ORIGINAL].maxAmplit = this.mainForm.phaseStats[(int) Phase.FILTER].maxAmplit = 0;
 				ReadAndAmplifyBuffer(0);
 				// This primes the smoothing window with the first Size/2 frames of window 0, so the
 				// first output frame sits at its centre.
@@ -189,7 +189,7 @@ namespace Dynamic_Range_Compressor
 							// Int16.MaxValue.
 							sample = (sample == Int16.MinValue ? Int16.MaxValue : Math.Abs(sample));
 							this.sumFinalAmplits += sample;
-							this.mainForm.phaseStats[(int) Phase.OutputWav].maxAmplit = Math.Max(this.mainForm.phaseStats[(int) Phase.OutputWav].maxAmplit, sample);
+							this.mainForm.phaseStats[(int) Phase.FILTER].maxAmplit = Math.Max(this.mainForm.phaseStats[(int) Phase.FILTER].maxAmplit, sample);
 						}
 					}
 					this.binWriter.Write(this.thisBuf);
@@ -273,7 +273,7 @@ namespace Dynamic_Range_Compressor
             short sample = (short) (this.nextBuf[bufIndex] + (this.nextBuf[bufIndex + 1] << 8));
             // Input stats are taken before amplification. Widening to int or long keeps Math.Abs
             // from throwing on Int16.MinValue.
-            this.mainForm.phaseStats[(int) Phase.InputWav].maxAmplit = Math.Max(this.mainForm.phaseStats[(int) Phase.InputWav].maxAmplit, Math.Abs((int) sample));
+            this.mainForm.phaseStats[(int) Phase.ORIGINAL].maxAmplit = Math.Max(this.mainForm.phaseStats[(int) Phase.ORIGINAL].maxAmplit, Math.Abs((int) sample));
             this.sumInitialAmplits += Math.Abs((long) sample);
             // Math.Round rounds halves to even, and the result is clipped to the 16-bit range.
             sample = (short) Math.Max(Int16.MinValue, Math.Min(Int16.MaxValue, Math.Round(amplification * sample, 0)));
