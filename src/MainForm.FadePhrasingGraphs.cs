@@ -93,7 +93,7 @@ namespace Dynamic_Range_Compressor
 			// Snaps the phrase duration to a whole number of windows, rounded to nearest and cut
 			// back to fit the bar maximum. Example window 3, value 10: 3.83 gives 3 windows, so
 			// the value becomes 9. The text shows Value/10, so 9 reads 0.9.
-			int phraseDurationPoints = (int)(.5f + (float)PhraseDurationBar.Value / (float)WindowDurationBar.Value);
+			int phraseDurationPoints = (int)(.5f + (float)PhraseDurationBar.Value / WindowDurationBar.Value);
 			if ( phraseDurationPoints * WindowDurationBar.Value > PhraseDurationBar.Maximum )
 				phraseDurationPoints = PhraseDurationBar.Maximum / WindowDurationBar.Value;
 			PhraseDurationBar.Value = phraseDurationPoints * WindowDurationBar.Value;
@@ -430,7 +430,7 @@ namespace Dynamic_Range_Compressor
 			// WindowCount, so every window keeps origAmplit.
 			for ( i = fadeInEnd+1 ; i < fadeOutStart ; ++i )
 			{
-				windows[i].fadeAmplit = (short)windows[i].origAmplit;
+				windows[i].fadeAmplit = windows[i].origAmplit;
 				phaseStats[3].sumAmplits += windows[i].fadeAmplit;
 				phaseStats[3].maxAmplit = Math.Max( phaseStats[3].maxAmplit, windows[i].fadeAmplit );
 			}
@@ -474,7 +474,7 @@ namespace Dynamic_Range_Compressor
 			// Amplifications above amplifLimit are drawn red while the panel is enabled.
 			int min = AmplifToFilterStrengthX( filterMin );
 			int max = AmplifToFilterStrengthX( filterMax );
-			int maxAmplif = AmplifToFilterStrengthX( (float)amplifLimit );
+			int maxAmplif = AmplifToFilterStrengthX( amplifLimit );
 
 				if ( filterStrengthPanel.Enabled ) pen.Color = Color.Blue;
 				if ( maxAmplif > min )
@@ -525,8 +525,8 @@ namespace Dynamic_Range_Compressor
 			font.Dispose();
 			format.Dispose();
 
-			filterMinEdit.Text = string.Format( "{0:f0} ×", filterMin / 1 );
-			filterMaxEdit.Text = string.Format( "{0:f0} ×", filterMax / 1 );
+			filterMinEdit.Text = string.Format( "{0:f0} ×", filterMin );
+			filterMaxEdit.Text = string.Format( "{0:f0} ×", filterMax );
 		}
 
 		private int AmplifToFilterStrengthX( float amplif )
@@ -777,7 +777,7 @@ namespace Dynamic_Range_Compressor
 			// amplitude axis it changes the top of the scale in steps of 5, within 5 to 100.
 			if (e.Y > fadePanelAxisY)
 			{
-				int fadePanelTime = ( fadePanel == (object)fadeInPanel ) ? fadeInPanelTime : fadeOutPanelTime;
+				int fadePanelTime = ( fadePanel == fadeInPanel ) ? fadeInPanelTime : fadeOutPanelTime;
 				if ( e.Delta > 0)
 				{
 					--fadePanelTime;
@@ -786,7 +786,7 @@ namespace Dynamic_Range_Compressor
 				}
 				else
 				    ++fadePanelTime;
-				if ( fadePanel == (object)fadeInPanel )
+				if ( fadePanel == fadeInPanel )
 					fadeInPanelTime = fadePanelTime;
 				else
 					fadeOutPanelTime = fadePanelTime;
@@ -796,7 +796,7 @@ namespace Dynamic_Range_Compressor
 			{
 				if ( e.X < fadePanelAxisX )
 				{
-					int fadePanelAmplit = fadePanel == (object)fadeInPanel? fadeInPanelAmplit : fadeOutPanelAmplit;
+					int fadePanelAmplit = fadePanel == fadeInPanel? fadeInPanelAmplit : fadeOutPanelAmplit;
 					if ( e.Delta > 0 )
 					{
 						fadePanelAmplit -= 5;
@@ -808,7 +808,7 @@ namespace Dynamic_Range_Compressor
 						fadePanelAmplit += 5;
 						fadePanelAmplit = Math.Min( fadePanelAmplit, 100 );
 					}
-					if ( fadePanel == (object)fadeInPanel )
+					if ( fadePanel == fadeInPanel )
 						fadeInPanelAmplit = fadePanelAmplit;
 					else
 						fadeOutPanelAmplit = fadePanelAmplit;

@@ -144,24 +144,24 @@ namespace Dynamic_Range_Compressor {
 			// tag tells the loader which one follows.
 			if (compressionFactor.SettingSpecified) {
 				writer.Write((int)Setting.CompressionFactor);
-				writer.Write((float)(float)(AmplifSetting)compressionFactor);
+				writer.Write(compressionFactor.Setting);
 			} else {
 				writer.Write((int)Setting.CompressionFactorProportion);
-				writer.Write((float)compressionFactor.Proportion);
+				writer.Write(compressionFactor.Proportion);
 			}
 		
 			if (amplifLimit.SettingSpecified) {
 				writer.Write((int)Setting.AmplifLimit);
-				writer.Write((float)(float)(AmplifSetting)amplifLimit);
+				writer.Write(amplifLimit.Setting);
 			} else {
 				writer.Write((int)Setting.AmplifLimitProportion);
-				writer.Write((float)amplifLimit.Proportion);
+				writer.Write(amplifLimit.Proportion);
 			}
 	
 			// MaxAmplif holds the same amplifLimit value again. On load it is handled after the
 			// AmplifLimit or proportion entry, so it decides the final amplifLimit.Setting.
 			writer.Write((int)Setting.MaxAmplif);
-			writer.Write((float)(float)(AmplifSetting)amplifLimit);
+			writer.Write(amplifLimit.Setting);
 
 
 			writer.Write((int)Setting.MaxRampDuration);
@@ -556,14 +556,14 @@ namespace Dynamic_Range_Compressor {
 			// The proportions span 0–0.1 in the code (see amplifPropPanel_MouseMove), so a factor
 			// of 10 maps them across the full width.
 			int x1 = (int)(compressionFactor.Proportion * amplifPanel.Width * 10);
-			int y1 = (int)(amplifPanel.Height * (1 - (float)(float)(AmplifSetting)compressionFactor));
+			int y1 = (int)(amplifPanel.Height * (1 - compressionFactor.Setting));
 			int x2 = (int)(amplifLimit.Proportion * amplifPanel.Width * 10);
-			int y2 = (int)(amplifPanel.Height * (1 - (float)(float)(AmplifSetting)amplifLimit / 100));
+			int y2 = (int)(amplifPanel.Height * (1 - amplifLimit.Setting / 100));
 
 			float amplit0 = amplitDist[0];
 			float lowAmplit  = phaseStats[(int)Phase.SEGMENT].maxAmplit / 32767f;
-			float amplifLo = (float)amplitLimMin / 100;
-			float amplifHi = (float)amplitLimMax / 100;
+			float amplifLo = amplitLimMin / 100;
+			float amplifHi = amplitLimMax / 100;
 			// Blue curve: the value at amplit0 falls linearly from amplifLo at amplitude 0 toward
 			// the pole at lowAmplit. At or above lowAmplit it is -1, which plots below the panel.
 			float y = (amplit0 < lowAmplit) ? amplifLo - amplit0 * (amplifHi - amplifLo) / (lowAmplit - amplit0) : -1;
@@ -578,7 +578,7 @@ namespace Dynamic_Range_Compressor {
 
 			// When the compression factor is above the curve's start, its marker is pinned to the
 			// left edge at the curve's starting height.
-			if ((float)(float)(AmplifSetting)compressionFactor > y) {
+			if (compressionFactor.Setting > y) {
 				x1 = 0;
 				y1 = lastY;
 			}
@@ -679,12 +679,12 @@ namespace Dynamic_Range_Compressor {
 			if (phaseProgress < Phase.ROUND)
 				return;
 
-			int y1 = (int)(amplifPanel.Height * (1 - (float)(float)(AmplifSetting)compressionFactor));
+			int y1 = (int)(amplifPanel.Height * (1 - compressionFactor.Setting));
 			Font font = new Font("Microsoft Sans Serif", 8.25f);
 			StringFormat format = new StringFormat();
 			format.Alignment = StringAlignment.Far;
 			format.LineAlignment = StringAlignment.Center;
-			e.Graphics.DrawString(((float)(float)(AmplifSetting)compressionFactor * 100).ToString("0"), font, Brushes.Blue, amplifFactorPanel.Width - 2, y1, format);
+			e.Graphics.DrawString((compressionFactor.Setting * 100).ToString("0"), font, Brushes.Blue, amplifFactorPanel.Width - 2, y1, format);
 			font.Dispose();
 			format.Dispose();
 		}
@@ -693,7 +693,7 @@ namespace Dynamic_Range_Compressor {
 			if (phaseProgress < Phase.ROUND)
 				return;
 
-			int y2 = (int)(amplifPanel.Height * (1 - (float)(float)(AmplifSetting)amplifLimit / 100));
+			int y2 = (int)(amplifPanel.Height * (1 - amplifLimit.Setting / 100));
 			Font font = new Font("Microsoft Sans Serif", 8.25f);
 			StringFormat format = new StringFormat();
 			format.LineAlignment = StringAlignment.Center;

@@ -644,8 +644,8 @@ namespace Dynamic_Range_Compressor
 					windows[i].idealAmplif = 0;
 				else
 					windows[i].idealAmplif 										// 1 / A + D/100 * (1 / a - 1 / A)
-						= ((float)1 / maxPossibleAmplit 
-							      + (compressionFactor * ((float)1 / (float)windows[i].roundedAmplit - (float)1 / maxPossibleAmplit))) 
+						= (1f / maxPossibleAmplit 
+							      + (compressionFactor * (1f / windows[i].roundedAmplit - 1f / maxPossibleAmplit))) 
 								  * maxPhaseLevel;
 				// Resulting window level, rounded to the nearest integer.
 				curValue = (int)(windows[i].idealAmplif * windows[i].roundedAmplit + 0.5F);
@@ -819,7 +819,7 @@ namespace Dynamic_Range_Compressor
 			// Snaps maxRampBar to a whole multiple of the window-duration slider. Example: window
 			// 3 and ramp 10 give 10/3 + 0.5 = 3.83, truncated to 3, so the ramp becomes 9 and
 			// shows as 0.9.
-			int rampPerWindow = (int)(0.5f + (float)maxRampBar.Value / (float)WindowDurationBar.Value);	// avoid 0
+			int rampPerWindow = (int)(0.5f + (float)maxRampBar.Value / WindowDurationBar.Value);	// avoid 0
 			// beware zero display rounding resulting in zero setting
 			if (rampPerWindow == 0)
 				rampPerWindow = 1;

@@ -38,11 +38,11 @@ namespace Dynamic_Range_Compressor
             // Reset ramp count:
             this.winChanged = 0;
             // Calc ratePerWindow (based on maxRampBar setting):
-            ratePerWindow = ((((float) (AmplifSetting)this.mainForm.amplifLimit) - 1) * this.mainForm.WindowDuration / this.mainForm.maxRampBar.Value / 100);
+            ratePerWindow = ((this.mainForm.amplifLimit.Setting - 1) * this.mainForm.WindowDuration / this.mainForm.maxRampBar.Value / 100);
             // The allowed gain change per window scales with window duration. For example,
             // amplifLimit 5, duration 50 and maxRampBar 10 give 4*50/10/100 = 0.2. The last window
             // uses its own shorter duration.
-            lastRatePerWindow = ((((float) (AmplifSetting)this.mainForm.amplifLimit) - 1) * this.mainForm.lastWindowDuration / this.mainForm.maxRampBar.Value / 100);
+            lastRatePerWindow = ((this.mainForm.amplifLimit.Setting - 1) * this.mainForm.lastWindowDuration / this.mainForm.maxRampBar.Value / 100);
             assumedRatePerWindow = ratePerWindow;
             // Reset stats:
             this.mainForm.phaseStats[(int) Phase.RAMP].sumAmplits = this.mainForm.phaseStats[(int) Phase.RAMP].maxAmplit = 0;

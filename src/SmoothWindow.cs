@@ -53,7 +53,7 @@ namespace Dynamic_Range_Compressor
       if (filterFactor == 0f)
       {
         saveForm.samplesFilteredNot++;
-        return (short)samples[shift, channel];
+        return samples[shift, channel];
       }
       
       float sampleRough = samples[shift, channel];
@@ -64,7 +64,7 @@ namespace Dynamic_Range_Compressor
       {
         // The kernel is symmetric: q is indexed by distance from the middle, so q needs at least
         // shift+1 entries. With size 5, shift 2 reads q[2],q[1],q[0],q[1],q[2].
-        sampleSmoothed += q[Math.Abs(offset - shift)] * (float)samples[offset, channel];
+        sampleSmoothed += q[Math.Abs(offset - shift)] * samples[offset, channel];
       }
 
       if (filterFactor == 1f)
@@ -77,7 +77,7 @@ namespace Dynamic_Range_Compressor
         saveForm.samplesFilteredPartially++;
         // Blends smoothed and raw linearly; 0.25 gives a quarter smoothed, three quarters raw. The
         // result is truncated to short without clamping.
-        return (short)(filterFactor * sampleSmoothed + (1f - filterFactor) * (float)sampleRough);
+        return (short)(filterFactor * sampleSmoothed + (1f - filterFactor) * sampleRough);
       }
     }
 
