@@ -97,8 +97,7 @@ namespace Dynamic_Range_Compressor
 			if ( phraseDurationPoints * WindowDurationBar.Value > PhraseDurationBar.Maximum )
 				phraseDurationPoints = PhraseDurationBar.Maximum / WindowDurationBar.Value;
 			PhraseDurationBar.Value = phraseDurationPoints * WindowDurationBar.Value;
-			int phraseDurationCentiSec = PhraseDurationBar.Value * 100;
-			PhraseDurationEdit.Text = (phraseDurationCentiSec/1000f).ToString();
+			PhraseDurationEdit.Text = (PhraseDurationBar.Value * 100 / 1000f).ToString();
 			
 			PhrasingBoxNotDone();
 		}

@@ -258,11 +258,10 @@ namespace Dynamic_Range_Compressor {
 							break;
 						// The value is read as an absolute level and turned into a percentage:
 						// 32767 becomes 100.
-						case Setting.MaxTargetAmplit: {
-							float maxTargetAmplit = reader.ReadSingle();
-							amplitLimMax = maxTargetAmplit / 327.67f;
+						case Setting.MaxTargetAmplit:
+							amplitLimMax = reader.ReadSingle() / 327.67f;
 							AmplificationChange(null, null);
-							break; }
+							break;
 						case Setting.MaxAmplif:
 							amplifLimit.Setting = reader.ReadSingle();
 							MaxAmplifChanged();
@@ -412,7 +411,6 @@ namespace Dynamic_Range_Compressor {
 
 			// The help file is looked up by relative name, so the working directory is set to the
 			// executable's folder first.
-			Directory.GetCurrentDirectory();
 			Directory.SetCurrentDirectory(Path.GetDirectoryName(Application.ExecutablePath));
 			Help.ShowHelp(this, "DRC.chm", HelpNavigator.TopicId, topicId);
 		}
@@ -605,9 +603,6 @@ namespace Dynamic_Range_Compressor {
 			pen.Color = penAmplif.Color;
 			e.Graphics.DrawLine(pen, x2, y2, amplifPanel.Width, y2);
 			e.Graphics.DrawLine(pen, x2, y2, x2, amplifPanel.Height);
-
-			Graphics graphics = amplifPropPanel.CreateGraphics();
-			graphics.Dispose();
 
 			pen.Dispose();
 			penAmplif.Dispose();

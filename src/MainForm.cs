@@ -164,20 +164,17 @@ namespace Dynamic_Range_Compressor
 			// The reader is closed even when a check below refuses the file.
 			try
 			{
-				char[] chunkID = binReader.ReadChars(4), subchunkID;
-				string id = new string(chunkID);
+				string id = new string(binReader.ReadChars(4));
 				if (id != "RIFF")
 					throw new Exception("Invalid ChunkID");
 
 				binReader.ReadBytes(4);								// skip ChunkSize
 
-				char[] format = binReader.ReadChars(4);
-				string fm = new string(format);
+				string fm = new string(binReader.ReadChars(4));
 				if (fm != "WAVE")
 					throw new Exception("Invalid Format");
 
-				subchunkID = binReader.ReadChars(4);
-				string sbcID = new string(subchunkID);
+				string sbcID = new string(binReader.ReadChars(4));
 				// A single LIST chunk is tolerated before fmt. Any other chunk there fails the check
 				// below.
 				if (sbcID == "LIST")									// skip 'LIST' subchunk
@@ -219,8 +216,7 @@ namespace Dynamic_Range_Compressor
 								throw new Exception("Invalid ExtraFormatBytes");
 						}
 
-						subchunkID = binReader.ReadChars(4);
-						sbcID = new string(subchunkID);
+						sbcID = new string(binReader.ReadChars(4));
 						if (sbcID == "LIST")								// skip 'LIST' subchunk
 							sbcID = SkipListSubchunk();
 						if (sbcID != "data")
@@ -294,8 +290,7 @@ namespace Dynamic_Range_Compressor
 			if (sbcSz % 2 == 1)
 				++sbcSz;
 			binReader.BaseStream.Position += sbcSz;						// skip
-			char[] subchunkID = binReader.ReadChars(4);
-			return new string(subchunkID);
+			return new string(binReader.ReadChars(4));
 		}
 
 		// window duration
@@ -765,8 +760,7 @@ namespace Dynamic_Range_Compressor
 			// suggest suitable name if none
 			if (saveFileDialog.FileName == "")
 			{
-				string suggestedName = Path.GetFileNameWithoutExtension(openFileDialog.FileName) + " (compressed)";
-				saveFileDialog.FileName = suggestedName;
+				saveFileDialog.FileName = Path.GetFileNameWithoutExtension(openFileDialog.FileName) + " (compressed)";
 			}
 
 			// check it's not the same name as the original file
@@ -827,8 +821,7 @@ namespace Dynamic_Range_Compressor
 			if (rampPerWindow * WindowDurationBar.Value > maxRampBar.Maximum)
 				rampPerWindow = maxRampBar.Maximum / WindowDurationBar.Value;
 			maxRampBar.Value = rampPerWindow * WindowDurationBar.Value;
-			int maxRampMsPerSec = maxRampBar.Value * 100;
-			maxRampEdit.Text = ((float)maxRampMsPerSec / 1000).ToString();
+			maxRampEdit.Text = ((float)(maxRampBar.Value * 100) / 1000).ToString();
 
 			RampingBoxNotDone();
 		}

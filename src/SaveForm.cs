@@ -49,7 +49,7 @@ namespace Dynamic_Range_Compressor
         private void SaveForm_Shown(object sender, EventArgs e)
 		{
             int i, j, currentWindow, channel, sampleIndex, sampleBytes, sampleCount;
-            short sample, tempSampleValue;
+            short sample;
             char[] name;
             int size;
             float amplification;
@@ -156,8 +156,7 @@ namespace Dynamic_Range_Compressor
 							}
 							for (channel = 0; channel <= 1; channel++)
 							{
-                                tempSampleValue = this.smoothWindow.Smooth(channel, filterSetting);
-                                Sample(j, channel, tempSampleValue);
+                                Sample(j, channel, this.smoothWindow.Smooth(channel, filterSetting));
 							}
 							sampleIndex++;
 							if (sampleIndex == sampleCount)
@@ -235,14 +234,13 @@ namespace Dynamic_Range_Compressor
         }
         private void ReadAndAmplifyBuffer(int windowNbr)
         {
-            int i, sampleCount, bufSize, bufCount;
+            int i, sampleCount, bufCount;
             float amplification;
 
             // The last read may return fewer than bytesPerWindow bytes. Only whole 4-byte frames
             // are processed.
             this.nextBuf = this.binReader.ReadBytes(this.mainForm.bytesPerWindow);
-            bufSize = this.nextBuf.Length;
-            bufCount = bufSize >> 2;
+            bufCount = this.nextBuf.Length >> 2;
             sampleCount = 0;
             for (i = 0; i < bufCount; i++)
             {
