@@ -148,11 +148,11 @@ namespace Dynamic_Range_Compressor
 				}
 			
 				// final values of phase stats
-				phaseStats[4].maxAmplit = phaseStats[4].sumAmplits = 0;
+				phaseStats[(int)Phase.PHRASE].maxAmplit = phaseStats[(int)Phase.PHRASE].sumAmplits = 0;
 				for ( i = 0 ; i < windows.Length ; ++i )
 				{
-					phaseStats[4].sumAmplits += windows[i].phrasedAmplit;
-					phaseStats[4].maxAmplit = Math.Max( phaseStats[4].maxAmplit, windows[i].phrasedAmplit );
+					phaseStats[(int)Phase.PHRASE].sumAmplits += windows[i].phrasedAmplit;
+					phaseStats[(int)Phase.PHRASE].maxAmplit = Math.Max( phaseStats[(int)Phase.PHRASE].maxAmplit, windows[i].phrasedAmplit );
 					// A window counts as changed if phrasing raised it above its fade value.
 					if ( windows[i].phrasedAmplit != windows[i].fadeAmplit )
 						++ winsWithTransients;
@@ -162,12 +162,12 @@ namespace Dynamic_Range_Compressor
 			{
 				// With no phrase duration nothing changes, so the fade stats carry over and the
 				// changed share shows 0.
-				phaseStats[4].maxAmplit = phaseStats[3].maxAmplit;
-				phaseStats[4].sumAmplits = phaseStats[3].sumAmplits;
+				phaseStats[(int)Phase.PHRASE].maxAmplit = phaseStats[(int)Phase.FADE].maxAmplit;
+				phaseStats[(int)Phase.PHRASE].sumAmplits = phaseStats[(int)Phase.FADE].sumAmplits;
 			}
 
-			CalcStats( ref phaseStats[4] );
-			EnableGrid( PhraseGrid, phaseStats[4], phaseStats[3] );
+			CalcStats( ref phaseStats[(int)Phase.PHRASE] );
+			EnableGrid( PhraseGrid, phaseStats[(int)Phase.PHRASE], phaseStats[(int)Phase.FADE] );
 			phraseWinChangedLbl.Enabled = phraseWinChangedUnitsLbl.Enabled = true;
 			phraseWinChangedEdit.Text = string.Format( "{0:f1}", 100f * winsWithTransients / windows.Length );
 
@@ -334,7 +334,7 @@ namespace Dynamic_Range_Compressor
 				if ( phaseProgress != Phase.SEGMENT ) return;
 			}
 
-			phaseStats[3].sumAmplits = phaseStats[3].maxAmplit = 0;
+			phaseStats[(int)Phase.FADE].sumAmplits = phaseStats[(int)Phase.FADE].maxAmplit = 0;
 			fadeInEnd = -1;
 			fadeOutStart = (int)WindowCount;
 			short h;
@@ -373,8 +373,8 @@ namespace Dynamic_Range_Compressor
 						windows[i].fadeIn = true;
 					}
 					// The lead-in adds fadeInEnd windows at the peak amplitude to the phase sum.
-					phaseStats[3].sumAmplits = fadeInEnd * h;
-					phaseStats[3].maxAmplit = h;
+					phaseStats[(int)Phase.FADE].sumAmplits = fadeInEnd * h;
+					phaseStats[(int)Phase.FADE].maxAmplit = h;
 					--fadeInEnd;	//point fadeInEnd to first strong window
 				}
 				catch ( Exception ex )
@@ -412,8 +412,8 @@ namespace Dynamic_Range_Compressor
 						windows[i].fadeOut = true;
 					}
 					// Counts windows fadeOutStart+1 to the last, all set to the peak.
-					phaseStats[3].sumAmplits += ( (int)WindowCount - fadeOutStart - 1 ) * h;
-					phaseStats[3].maxAmplit = Math.Max( phaseStats[3].maxAmplit, h );
+					phaseStats[(int)Phase.FADE].sumAmplits += ( (int)WindowCount - fadeOutStart - 1 ) * h;
+					phaseStats[(int)Phase.FADE].maxAmplit = Math.Max( phaseStats[(int)Phase.FADE].maxAmplit, h );
 					// fadeOutStart now points to the peak window, the first of the lead-out.
 					++fadeOutStart;
 				}
@@ -430,11 +430,11 @@ namespace Dynamic_Range_Compressor
 			for ( i = fadeInEnd+1 ; i < fadeOutStart ; ++i )
 			{
 				windows[i].fadeAmplit = windows[i].origAmplit;
-				phaseStats[3].sumAmplits += windows[i].fadeAmplit;
-				phaseStats[3].maxAmplit = Math.Max( phaseStats[3].maxAmplit, windows[i].fadeAmplit );
+				phaseStats[(int)Phase.FADE].sumAmplits += windows[i].fadeAmplit;
+				phaseStats[(int)Phase.FADE].maxAmplit = Math.Max( phaseStats[(int)Phase.FADE].maxAmplit, windows[i].fadeAmplit );
 			}
-			CalcStats( ref phaseStats[3] );
-			EnableGrid( fadeGrid, phaseStats[3], phaseStats[2] );
+			CalcStats( ref phaseStats[(int)Phase.FADE] );
+			EnableGrid( fadeGrid, phaseStats[(int)Phase.FADE], phaseStats[(int)Phase.SEGMENT] );
 
 			leadInDurationLbl.Enabled = leadInDurationUnitsLbl.Enabled = leadOutDurationLbl.Enabled = leadOutDurationUnitsLbl.Enabled = true;
 			// fadeInEnd + 1 windows of WindowDuration milliseconds; example: 10 windows of 50 ms
