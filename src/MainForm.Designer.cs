@@ -1367,7 +1367,7 @@ namespace Dynamic_Range_Compressor
             this.maxRampBar.TabIndex = 1;
             this.maxRampBar.TickFrequency = 10;
             this.maxRampBar.Value = 10;
-            this.maxRampBar.Scroll += new System.EventHandler(this.maxRateBar_Scroll);
+            this.maxRampBar.Scroll += new System.EventHandler(this.maxRampBar_Scroll);
             // 
             // label14
             // 
@@ -2196,7 +2196,7 @@ namespace Dynamic_Range_Compressor
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Compressor";
             this.HelpButtonClicked += new System.ComponentModel.CancelEventHandler(this.MainForm_HelpButtonClicked);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.CompressorForm_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
             this.SelectFileBox.ResumeLayout(false);
             this.SelectFileBox.PerformLayout();
             this.SegmentationBox.ResumeLayout(false);

@@ -297,7 +297,7 @@ namespace Dynamic_Range_Compressor
 			AmplificationChange(sender,e);
 		}
 
-		private void CompressorForm_FormClosing(object sender, FormClosingEventArgs e)
+		private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			e.Cancel = ! SaveFileCheck();
 		}
@@ -641,7 +641,7 @@ namespace Dynamic_Range_Compressor
 			SolidBrush brush = new SolidBrush( BackColor );
 			Font font = new Font( "Microsoft Sans Serif", 8.25f );
 			StringFormat format = new StringFormat();
-			fadePanel_Paint1( fadeInPanel, e.Graphics, pen, brush, font, format );
+			fadePanel_PaintAxes( fadeInPanel, e.Graphics, pen, brush, font, format );
 			
 			format.Alignment = StringAlignment.Far;
 			e.Graphics.DrawString(fadeInPanelTime.ToString(),
@@ -673,7 +673,7 @@ namespace Dynamic_Range_Compressor
 					prevY = curY;
 				}
 			}
-			fadePanel_Paint2( fadeInPanel, e.Graphics, pen, brush, font, format, fadeInThresh, fadeInPanelAmplit );
+			fadePanel_PaintThresh( fadeInPanel, e.Graphics, pen, brush, font, format, fadeInThresh, fadeInPanelAmplit );
 			pen.Dispose();
 			brush.Dispose();
 			font.Dispose();
@@ -686,7 +686,7 @@ namespace Dynamic_Range_Compressor
 			SolidBrush brush = new SolidBrush( BackColor );
 			Font font = new Font( "Microsoft Sans Serif", 8.25f );
 			StringFormat format = new StringFormat();
-			fadePanel_Paint1( fadeOutPanel, e.Graphics, pen, brush, font, format );
+			fadePanel_PaintAxes( fadeOutPanel, e.Graphics, pen, brush, font, format );
 			
 			format.Alignment = StringAlignment.Near;
 			e.Graphics.DrawString(fadeOutPanelTime.ToString(),
@@ -715,14 +715,14 @@ namespace Dynamic_Range_Compressor
 					prevY = curY;
 				}
 			}
-			fadePanel_Paint2( fadeOutPanel, e.Graphics, pen, brush, font, format, fadeOutThresh, fadeOutPanelAmplit );
+			fadePanel_PaintThresh( fadeOutPanel, e.Graphics, pen, brush, font, format, fadeOutThresh, fadeOutPanelAmplit );
 			pen.Dispose();
 			brush.Dispose();
 			font.Dispose();
 			format.Dispose();
 		}
 
-		private void fadePanel_Paint1(Panel fadePanel, Graphics graphics, Pen pen, SolidBrush brush, Font font, StringFormat format)
+		private void fadePanel_PaintAxes(Panel fadePanel, Graphics graphics, Pen pen, SolidBrush brush, Font font, StringFormat format)
 		{
 			graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 			
@@ -740,7 +740,7 @@ namespace Dynamic_Range_Compressor
 			graphics.DrawLine( pen, fadePanelAxisX, 0, fadePanelAxisX, fadePanelAxisY );
 		}
 
-		private void fadePanel_Paint2(Panel fadePanel, Graphics graphics, Pen pen, Brush brush, Font font, StringFormat format, short fadeThresh, int fadePanelAmplit)
+		private void fadePanel_PaintThresh(Panel fadePanel, Graphics graphics, Pen pen, Brush brush, Font font, StringFormat format, short fadeThresh, int fadePanelAmplit)
 		{
 			int thresh = (int)( .5f + fadePanelAxisY * (1 - fadeThresh / 327.67f / fadePanelAmplit ) );
 			// A threshold above the top of the shown range gives a negative y and is not drawn.

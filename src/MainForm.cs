@@ -153,7 +153,7 @@ namespace Dynamic_Range_Compressor
 				RegKey.Close();
 			}
 
-			// load default values from registry
+			// load default settings from the working folder
 			LoadSettings("Default.drc");
 		}
 		
@@ -313,7 +313,7 @@ namespace Dynamic_Range_Compressor
 			if (phaseProgress >= Phase.OPEN)							// file opened?
 				CalcWindowCount();
 			PhraseDurationBar_Scroll(null, null);
-			maxRateBar_Scroll(null, null);
+			maxRampBar_Scroll(null, null);
 
 			SegmentationBoxNotDone();
 		}
@@ -438,7 +438,7 @@ namespace Dynamic_Range_Compressor
 						= Color.FromKnownColor(KnownColor.ControlDark);
 		}
 
-		// calculate lead-in/out durations and analyse
+		// measure the amplitude of each window
 		private void SegmentationBtn_Click(object sender, EventArgs e)
 		{
 			// if already been
@@ -808,7 +808,7 @@ namespace Dynamic_Range_Compressor
 		}
 
 		// mop-up of scrollbar changes
-		private void maxRateBar_Scroll(object sender, EventArgs e)
+		private void maxRampBar_Scroll(object sender, EventArgs e)
 		{
 			// Snaps maxRampBar to a whole multiple of the window-duration slider. Example: window
 			// 3 and ramp 10 give 10/3 + 0.5 = 3.83, truncated to 3, so the ramp becomes 9 and

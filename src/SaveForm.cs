@@ -48,7 +48,7 @@ namespace Dynamic_Range_Compressor
 		}
         private void SaveForm_Shown(object sender, EventArgs e)
 		{
-            int i, j, currentWindow, channel, sampleIndex, sampleBytes, sampleCount;
+            int i, j, currentWindow, channel, sampleIndex, pushSampleCount, sampleCount;
             short sample;
             char[] name;
             int size;
@@ -122,12 +122,12 @@ namespace Dynamic_Range_Compressor
 						// input.
 						sampleIndex = this.smoothWindow.Size >> 1;
 						pushBuf = this.thisBuf;
-                        sampleBytes = (pushBuf.Length >> 2); // len/4
+                        pushSampleCount = (pushBuf.Length >> 2); // len/4
 						for (j = 0; j < sampleCount; j++)
 						{
 							// After the last window there is nothing left to read ahead, so zeros are
 							// pushed instead.
-							if ((pushBuf != null) && (sampleBytes > sampleIndex))
+							if ((pushBuf != null) && (pushSampleCount > sampleIndex))
 							{
 								this.smoothWindow.Push(Sample(pushBuf, sampleIndex, 0), Sample(pushBuf, sampleIndex, 1));
 							}
@@ -164,13 +164,13 @@ namespace Dynamic_Range_Compressor
 								if (currentWindow < this.mainForm.WindowCount - 1)
 								{
 									pushBuf = this.nextBuf;
-                                    sampleBytes = (pushBuf.Length >> 2);
+                                    pushSampleCount = (pushBuf.Length >> 2);
 									sampleIndex = 0;
 								}
 								else
 								{
 									pushBuf = null;
-									sampleBytes = 0;
+									pushSampleCount = 0;
 								}
 							}
 						}
@@ -234,20 +234,20 @@ namespace Dynamic_Range_Compressor
         }
         private void ReadAndAmplifyBuffer(int windowNbr)
         {
-            int i, sampleCount, bufCount;
+            int i, bufIndex, sampleCount;
             float amplification;
 
             // The last read may return fewer than bytesPerWindow bytes. Only whole 4-byte frames
             // are processed.
             this.nextBuf = this.binReader.ReadBytes(this.mainForm.bytesPerWindow);
-            bufCount = this.nextBuf.Length >> 2;
-            sampleCount = 0;
-            for (i = 0; i < bufCount; i++)
+            sampleCount = this.nextBuf.Length >> 2;
+            bufIndex = 0;
+            for (i = 0; i < sampleCount; i++)
             {
-                amplification = CalcSampleAmplif(i, bufCount, this.mainForm.windows[windowNbr]);
-                AmplifySample(sampleCount, amplification);
-                AmplifySample(sampleCount + 2, amplification);
-                sampleCount += 4;
+                amplification = CalcSampleAmplif(i, sampleCount, this.mainForm.windows[windowNbr]);
+                AmplifySample(bufIndex, amplification);
+                AmplifySample(bufIndex + 2, amplification);
+                bufIndex += 4;
             }
         }
         /// <summary>
