@@ -36,10 +36,10 @@ namespace Dynamic_Range_Compressor
 				// This is the wanted outermost weight q[w]. It is capped at 1/(1+2w), the weight
 				// of a flat filter.
 				float newFilterHeight = (float)( axisY - e.Y ) / stepY / 5;
-				float minHeight = 1 / ( 1f + 2 * filterWidth );
+				float maxHeight = 1 / ( 1f + 2 * filterWidth );
 
 				        if ( newFilterHeight < 0 )			newFilterHeight = 0;
-				        else if ( newFilterHeight > minHeight ) newFilterHeight = minHeight;
+				        else if ( newFilterHeight > maxHeight ) newFilterHeight = maxHeight;
 				
 				// Inverts q[w] = h / (w + w·h + h) to get the ratio h. Example w = 2: 0.2 gives h
 				// = 1 (all weights 0.2), 0.1 gives h = 2/7. A zero weight makes 1/0 infinite in

@@ -34,10 +34,10 @@ namespace Dynamic_Range_Compressor {
             
 			if (fadePanel == fadeInPanel) {
 				fadeInThresh = thresh;
-				fadeInThreshEdit.Text = ((float)thresh / 32767f).ToString("0.0%");
+				fadeInThreshEdit.Text = (thresh / 32767f).ToString("0.0%");
 			} else {
 				fadeOutThresh = thresh;
-				fadeOutThreshEdit.Text = ((float)thresh / 32767f).ToString("0.0%");
+				fadeOutThreshEdit.Text = (thresh / 32767f).ToString("0.0%");
 			}
 			((Panel)fadePanel).Invalidate();
 

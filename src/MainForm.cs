@@ -308,7 +308,7 @@ namespace Dynamic_Range_Compressor
 		// adjust window duration edit-box if changed, without adjusting the slider
 		private void WindowDurationChanged()
 		{
-			WindowDurationEdit.Text = ((float)WindowDuration / 1000f).ToString();
+			WindowDurationEdit.Text = (WindowDuration / 1000f).ToString();
 
 			if (phaseProgress >= Phase.OPEN)							// file opened?
 				CalcWindowCount();
