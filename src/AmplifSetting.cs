@@ -71,8 +71,16 @@ namespace Dynamic_Range_Compressor
 			else
 			{
 				int x = Math.Min((int)(proportion * width * 10 + 0.5f), width);
-				setting = Math.Max(Minimum, Math.Min(Curve(amplitDist[x]), Maximum));
+				setting = Clamp(Curve(amplitDist[x]));
 			}
+		}
+
+		/// <summary>
+		/// The value brought within the setting's range, Minimum to Maximum.
+		/// </summary>
+		public float Clamp(float value)
+		{
+			return Math.Max(Minimum, Math.Min(value, Maximum));
 		}
 
 		/// <summary>

@@ -722,14 +722,14 @@ namespace Dynamic_Range_Compressor {
 		private void amplifFactorPanel_MouseMove(object sender, MouseEventArgs e) {
 			if (!AmplifScaleDragged(sender, e))
 				return;
-			compressionFactor.Setting = Math.Max(0f, Math.Min(1f, 1 - (float)e.Y / amplifPanel.Height));
+			compressionFactor.Setting = compressionFactor.Clamp(1 - (float)e.Y / amplifPanel.Height);
 			AmplificationChange(null, null);
 		}
 
 		private void amplifLimitPanel_MouseMove(object sender, MouseEventArgs e) {
 			if (!AmplifScaleDragged(sender, e))
 				return;
-			amplifLimit.Setting = Math.Max(1f, Math.Min(maxMaxAmplif, 100 * (1 - (float)e.Y / amplifPanel.Height)));
+			amplifLimit.Setting = amplifLimit.Clamp(100 * (1 - (float)e.Y / amplifPanel.Height));
 			MaxAmplifChanged();
 		}
 
