@@ -210,8 +210,14 @@ namespace Dynamic_Range_Compressor.Tests
 	/// </summary>
 	static class Dialogs
 	{
+		/// <summary>
+		/// An error raised by a deferred click, which BeginInvoke would otherwise keep to itself.
+		/// </summary>
+		static Exception clickError;
+
 		public static void Answer(Action action, params Func<Form, bool>[] answers)
 		{
+			clickError = null;
 			Queue<Func<Form, bool>> queue = new Queue<Func<Form, bool>>(answers);
 			HashSet<Form> seen = new HashSet<Form>();
 			List<string> unexpected = new List<string>();
@@ -243,6 +249,9 @@ namespace Dynamic_Range_Compressor.Tests
 			finally
 			{
 				timer.Dispose();
+				// the cause of what the action met after the dialog was cancelled
+				if (clickError != null)
+					System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(clickError).Throw();
 			}
 			Assert.Empty(queue);
 			Assert.Empty(unexpected);
@@ -285,8 +294,21 @@ namespace Dynamic_Range_Compressor.Tests
 				if (Its.Get<Form>(dialog, "form") != form)
 					return false;
 				Its.Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
-				// clicked after this tick, so that a window it opens is answered too
-				form.BeginInvoke(new Action(Its.Get<Button>(dialog, "openSaveButton").PerformClick));
+				// clicked after this tick, so that a window it opens is answered too; should the
+				// click fail, the dialog is cancelled and the error fails the test
+				Button button = Its.Get<Button>(dialog, "openSaveButton");
+				form.BeginInvoke(new Action(() =>
+				{
+					try
+					{
+						button.PerformClick();
+					}
+					catch (Exception e)
+					{
+						clickError = e;
+						form.DialogResult = DialogResult.Cancel;
+					}
+				}));
 				return true;
 			};
 		}
